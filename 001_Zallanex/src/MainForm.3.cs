@@ -509,6 +509,7 @@ namespace Zallanex
 			EnableSel(false);
 			EnableCombox(false);
 			DF.GetCategory_list();
+			kat = new Kategorie[DF.category_listSet.Tables[0].Rows.Count];
 			CreateSelection();
 			catCombo.DataSource = DF.category_listSet.Tables[0];
 			catCombo.DisplayMember = "Category";

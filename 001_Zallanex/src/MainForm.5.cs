@@ -391,6 +391,9 @@ namespace Zallanex
 				s = Application.StartupPath + "\\library\\user\\";
 				
 			np = Application.StartupPath + "\\library\\no_view.wmf";
+			// PictureBox.Load hands the path to GDI+, which takes only the system's separator.
+			s = s.Replace('\\', Path.DirectorySeparatorChar);
+			np = np.Replace('\\', Path.DirectorySeparatorChar);
 				
 			b = Convert.ToString(rows[0]["BlockName"]);
 			sb = Convert.ToString(rows[0]["SymbolName"]);

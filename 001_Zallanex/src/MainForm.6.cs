@@ -61,11 +61,9 @@ namespace Zallanex
 
 
 
-		/// <summary>
-		/// Required designer variable.
-		/// </summary>
-		private System.ComponentModel.IContainer components = null;
         GUI GUI = new GUI();
+        Kategorie[] kat;
+        DataRow[] rows;
 
 		public SettingsFactory SF = new SettingsFactory();
         Project projekt = new Project();

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using System.IO;
 using System.Diagnostics;
 using ComponentFactory.Krypton.Toolkit;
-using Automation;
+using static Zallanex.Automation;
 
 namespace Zallanex {
 	public partial class MainForm : ComponentFactory.Krypton.Toolkit.KryptonForm {
@@ -510,6 +510,8 @@ namespace Zallanex {
                     path = Application.StartupPath + @"\library\prod_" + rows[0]["CategoryID"].ToString() + @"\";
                 string dumpPath;
                 dumpPath = Application.StartupPath + @"\library\no_view.wmf";
+                path = path.Replace('\\', Path.DirectorySeparatorChar);
+                dumpPath = dumpPath.Replace('\\', Path.DirectorySeparatorChar);
 
                 string test_path;
                 test_path = Dres[0]["BlockNameWMF"].ToString();
@@ -520,14 +522,5 @@ namespace Zallanex {
             }
         }
 
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing) {
-                if (components != null) {
-                    components.Dispose();
-                }
-            }
-            base.Dispose(disposing);
-        }
 	}
 }

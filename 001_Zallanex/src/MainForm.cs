@@ -5,7 +5,7 @@ namespace Zallanex
 	using System.IO;
 	using System.Text;
 	using System.Windows.Forms;
-	using Automation;
+	using static Automation;
 	using ComponentFactory.Krypton.Toolkit;
     using System.Data.SqlServerCe;
     using System.Collections.Generic;
@@ -14,6 +14,30 @@ namespace Zallanex
 	{
         #region Buttons
         void KryptonButton2Click(object sender, EventArgs e)
+        {
+            PobierzBloki(false, false);
+        }
+
+        void KryptonButton11Click(object sender, EventArgs e)
+        {
+            PobierzBloki(false, true);
+        }
+
+        void KryptonButton6Click(object sender, EventArgs e)
+        {
+            PobierzBloki(true, false);
+        }
+
+        void KryptonButton9Click(object sender, EventArgs e)
+        {
+            PobierzBloki(true, true);
+        }
+
+        /// <summary>
+        /// Czyta bloki rysunku (wszystkie lub wskazane) do wybranej rozdzielnicy; dodaj zachowuje
+        /// jej dotychczasowe elementy.
+        /// </summary>
+        void PobierzBloki(bool wskazane, bool dodaj)
         {
             if (kryptonListBox2.SelectedItem != null)
             {
@@ -24,11 +48,20 @@ namespace Zallanex
                 Enabled = false;
                 UseWaitCursor = true;
 
-                // The selected board's product list is rebuilt from scratch on each read from the
-                // drawing.
-                projekt.SwitchBoards[kryptonListBox2.SelectedIndex].Products.Clear();
+                if (wskazane && !acad.pobierzZaznaczoneBloki())
+                {
+                    Enabled = true;
+                    UseWaitCursor = false;
+                    return;
+                }
 
-                acad.pobierzBloki();
+                // Unless adding, the selected board's product list is rebuilt from scratch on
+                // each read from the drawing.
+                if (!dodaj)
+                    projekt.SwitchBoards[kryptonListBox2.SelectedIndex].Products.Clear();
+
+                if (!wskazane)
+                    acad.pobierzBloki();
 
                 StreamReader r = new StreamReader(new FileStream(Application.StartupPath + "\\get.txt",
                                                                  FileMode.Open), Encoding.Default);

@@ -63,6 +63,10 @@ namespace SQLCETest
 			kryptonContextMenuItem2.Click += new EventHandler(ContextMenuItem2Click);
 			kryptonContextMenuItem3.Click += new EventHandler(ContextMenuItem3Click);
 			kryptonContextMenuItem4.Click += new EventHandler(ContextMenuItem4Click);
+			// Mono's grid opens a cell editor on letter keys, down and up, EditOnF2 aside; for Ctrl+C/X/V
+			// that editor would take the next key, so it stays closed.
+			kryptonDataGridView1.CellBeginEdit += (s, e) => e.Cancel = (ModifierKeys & Keys.Control) != 0;
+			kryptonDataGridView1.KeyUp += (s, e) => { if (kryptonDataGridView1.IsCurrentCellInEditMode && kryptonDataGridView1.CancelEdit()) kryptonDataGridView1.Focus(); };
 			
 			
 		}
@@ -115,7 +119,12 @@ namespace SQLCETest
 		//==========
 		void BuildTree()
 		{
+			// Under Mono a top-level node taken out of its tree reports Index 0, yet the handlers
+			// read the old nodes' indices after the rebuild, so the old nodes go to a tree of their own.
+			TreeNode[] old = new TreeNode[treeView1.Nodes.Count];
+			treeView1.Nodes.CopyTo(old, 0);
 			treeView1.Nodes.Clear();
+			new TreeView().Nodes.AddRange(old);
             
             try
             {
@@ -452,6 +461,7 @@ namespace SQLCETest
 		            foreach(String eachLine in lines)
 		            {
 		                if (eachLine.Equals(string.Empty)) break;
+		                if (eachLine.StartsWith(ds.Tables[0].Columns[1].ColumnName + "\t")) continue; // the header line that Copy writes first
 		                String[] items = eachLine.Split(new string[] { "\t" }, StringSplitOptions.None);
 		                DataRow row = ds.Tables[0].NewRow();
 		                // Column 0 and the last column are not filled from the clipboard. Any
@@ -480,7 +490,7 @@ namespace SQLCETest
 				{
 					// Rows removed from the grid are marked deleted in the bound table, so they
 					// take effect on the next Save.
-					kryptonDataGridView1.Rows.RemoveAt(row.Index);
+					((DataRowView)row.DataBoundItem).Delete(); // Mono's Rows.RemoveAt leaves the bound row in place
 				}
 				catch
 				{
@@ -775,7 +785,11 @@ void ButtonSpecHeaderGroup2Click(object sender, EventArgs e)
 		{
 			kryptonComboBox3.Items.Clear();
 			
+            // The old nodes keep their indices for the caller, as in BuildTree.
+            TreeNode[] old = new TreeNode[treeView1.Nodes.Count];
+            treeView1.Nodes.CopyTo(old, 0);
             treeView1.Nodes.Clear();
+            new TreeView().Nodes.AddRange(old);
             
             try
             {

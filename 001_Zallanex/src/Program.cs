@@ -1,0 +1,20 @@
+using System;
+using System.Windows.Forms;
+
+namespace Zallanex
+{
+	static class Program
+	{
+		[STAThread]
+		static void Main()
+		{
+			Application.EnableVisualStyles();
+			Application.SetCompatibleTextRenderingDefault(false);
+			Application.Run(new MainForm());
+		}
+	}
+}
+
+namespace Zallanex.Properties
+{
+}
