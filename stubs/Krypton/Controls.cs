@@ -241,6 +241,23 @@ namespace ComponentFactory.Krypton.Toolkit
 
         public bool HideOuterBorders { get; set; }
         public PaletteDataGridViewState StateCommon { get; private set; }
+
+        protected override DataGridViewRowCollection CreateRowsInstance() { return new RowCollection(this); }
+
+        // Windows fills a row added from values before it joins the grid (and the selection moves
+        // onto it, raising SelectionChanged); Mono fills it after, so handlers read empty cells.
+        private sealed class RowCollection : DataGridViewRowCollection
+        {
+            public RowCollection(DataGridView grid) : base(grid) { }
+
+            public override int Add(params object[] values)
+            {
+                if (values == null || DataGridView.VirtualMode || DataGridView.DataSource != null) return base.Add(values);
+                DataGridViewRow row = (DataGridViewRow)DataGridView.RowTemplate.Clone();
+                row.CreateCells(DataGridView, values);
+                return Add(row);
+            }
+        }
     }
 
     public class KryptonDataGridViewTextBoxColumn : DataGridViewTextBoxColumn
@@ -284,6 +301,13 @@ namespace ComponentFactory.Krypton.Toolkit
             base.Panel1.Controls.Add(panel1);
             base.Panel2.Controls.Add(panel2);
         }
+
+        // Mono's SplitterPanel reads 0 wide until the form is shown, so a layout before that puts
+        // the splitter of a fixed Panel2 at the far edge (Panel1 then holds the whole width while
+        // the form's constructor anchors controls on it). Until shown, the panels keep the sizes
+        // that SplitterDistance gives them, as on Windows.
+        protected override void OnLayout(LayoutEventArgs e) { if (Visible || FixedPanel != FixedPanel.Panel2) base.OnLayout(e); }
+        protected override void OnVisibleChanged(EventArgs e) { base.OnVisibleChanged(e); if (Visible) PerformLayout(); }
 
         public new KryptonPanel Panel1 { get { return panel1; } }
         public new KryptonPanel Panel2 { get { return panel2; } }
