@@ -700,6 +700,7 @@ namespace Zallanex
             {
             	FileStream writer=null;
                 this.UseWaitCursor=true;
+                GetTextBoxes();
 				XmlSerializer serializer = new XmlSerializer(typeof(Project));
                 try
                 {

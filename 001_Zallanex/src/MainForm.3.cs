@@ -30,6 +30,7 @@ namespace Zallanex
 				return;
 			}
 			base.UseWaitCursor = true;
+			GetTextBoxes();
 			XmlSerializer xmlSerializer = new XmlSerializer(typeof(Project));
 			FileStream fileStream = null;
 			try {
