@@ -15,7 +15,7 @@
 --  * RefNb "A,B" makes a kit of references A and B, each a MultiRef row (name and price there).
 --  * Accessories.Compatibility is ",Product,Product," with the Product names it fits
 --    (LIKE '%,<Product>,%').
---  * Prices are float (Double); net_price and MultiRef.Prize are written by the price change.
+--  * Prices are float (Double); the price change writes Price with net_price (MultiRef: Prize).
 --  * BlockName, SymbolName, MsymbolName are CAD block files library\Prod_<CategoryID>\<name>.dwg
 --    (and optional previews library\prod_<CategoryID>\<name>.wmf); empty = no such view.
 --    DisplayOrder is the CAD layer (1..10, see sort.scr): higher is drawn on top.

@@ -24,7 +24,7 @@ CREATE TABLE Opcje (
 INSERT INTO Opcje VALUES (1, 1, 0, '', 0, 1, 0, 1, 0, '2024-01-02', 'Cennik przykładowy', 'PLN');
 
 -- One row: defaults for new switchboards. The rates are percents (the numeric boxes take 0..100,
--- whole numbers), the count 1..100.
+-- shown whole; a typed fraction is kept), the count 1..100.
 CREATE TABLE OpcjeRozdzielnic (
     LiczbaRozdzielnic int,
     StawkaRobocizny   float,

@@ -222,7 +222,7 @@ namespace Zallanex {
                 scmd = new SqlCeCommand();
                 scon.Open();
                 scmd.Connection = scon;
-                scmd.CommandText = "UPDATE Prod SET net_price = @price WHERE RefNb = @refNb";
+                scmd.CommandText = "UPDATE Prod SET Price = @price, net_price = @price WHERE RefNb = @refNb";
                 // The price goes in as text with a decimal comma turned into a dot. The database
                 // does the conversion.
                 scmd.Parameters.AddWithValue("@price", this.kryptonTextBox20.Text.Replace(',', '.'));
@@ -231,7 +231,7 @@ namespace Zallanex {
                 rowsAffected += scmd.ExecuteNonQuery();
                 // Only the command text changes, so both updates reuse the same @price and @refNb
                 // parameters.
-                scmd.CommandText = "UPDATE Multiref SET Prize = @price WHERE RefNb = @refNb";
+                scmd.CommandText = "UPDATE Multiref SET Price = @price, Prize = @price WHERE RefNb = @refNb";
                 rowsAffected += scmd.ExecuteNonQuery();
             } catch (Exception ex) {
                 KryptonMessageBox.Show(ex.Message + "\n" + ex.TargetSite);

@@ -115,7 +115,7 @@ namespace Zallanex
         public void SetSwitchBoardWork(decimal stawkarobocizny)
         {
             dAdapter=new SqlCeDataAdapter();
-            dAdapter.UpdateCommand=new SqlCeCommand("UPDATE OpcjeRozdzielnic SET StawkaRobocizny = " + stawkarobocizny.ToString(),con);
+            dAdapter.UpdateCommand=new SqlCeCommand("UPDATE OpcjeRozdzielnic SET StawkaRobocizny = " + stawkarobocizny.ToString().Replace(',','.'),con);
 			DataRow drow=opcjerozdzielnic.Tables[0].Rows[0];
 			drow["StawkaRobocizny"]=stawkarobocizny;
             dAdapter.Update(opcjerozdzielnic);
@@ -128,7 +128,7 @@ namespace Zallanex
         public void SetSwitchBoardAdditional(decimal stawkamaterialow)
         {
             dAdapter=new SqlCeDataAdapter();
-            dAdapter.UpdateCommand=new SqlCeCommand("UPDATE OpcjeRozdzielnic SET StawkaMaterialow = " + stawkamaterialow.ToString(),con);
+            dAdapter.UpdateCommand=new SqlCeCommand("UPDATE OpcjeRozdzielnic SET StawkaMaterialow = " + stawkamaterialow.ToString().Replace(',','.'),con);
 			DataRow drow=opcjerozdzielnic.Tables[0].Rows[0];
 			drow["StawkaMaterialow"]=stawkamaterialow;
             dAdapter.Update(opcjerozdzielnic);
