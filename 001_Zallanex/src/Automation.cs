@@ -5,6 +5,7 @@ using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
 using System.Diagnostics;
+using System.Linq;
 using System.Threading;
 
 using NDde.Client;
@@ -336,7 +337,9 @@ namespace Zallanex
         	{
         		int instances = 0;
         		string cadversion = "";
-        		Process[] processlist = Process.GetProcesses();
+        		// Only the CAD names are read: under Mono the ProcessName of any other process that
+        		// exits meanwhile would throw, and GetProcessesByName skips such a process.
+        		Process[] processlist = Process.GetProcessesByName("acad").Concat(Process.GetProcessesByName("acadlt")).Concat(Process.GetProcessesByName("aclt")).ToArray();
                 foreach(Process theprocess in processlist)
                 {
                 	if(theprocess.ProcessName.Equals("acad"))
