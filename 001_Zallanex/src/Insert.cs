@@ -22,7 +22,6 @@ namespace Zallanex
             this.InitializeComponent();
             this.SetLanguage();
             this.DF = DF;
-            this.mainForm = mainForm;
         }
         #endregion
 
@@ -31,17 +30,12 @@ namespace Zallanex
         /// The category of user products. MainForm compares catCombo.Text with this same text to
         /// allow "Usuń dowolny" and to take drawings from library\user\, so it is not translated.
         /// </summary>
-        public const string Kategoria = "Produkty użytkownika";
+        private const string Kategoria = "Produkty użytkownika";
 
         /// <summary>
         /// Dostęp do bazy biblioteki
         /// </summary>
         private DataFactory DF;
-
-        /// <summary>
-        /// Okno główne
-        /// </summary>
-        private MainForm mainForm;
         #endregion
 
         #region Metody obslugi zdarzen

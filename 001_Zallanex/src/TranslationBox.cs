@@ -12,7 +12,6 @@ namespace Zallanex
     /// </summary>
     public partial class TranslationBox : KryptonForm
     {
-        SqlCeConnection con;
         SqlCeDataAdapter da;
         DataSet ds;
 
@@ -21,28 +20,18 @@ namespace Zallanex
             InitializeComponent();
             SetLanguage();
             Text = title;
-            con = new SqlCeConnection(GUI.SF.conString);
-            da = new SqlCeDataAdapter("SELECT * FROM jezyki", con);
+            da = new SqlCeDataAdapter("SELECT * FROM jezyki", new SqlCeConnection(GUI.SF.conString));
             ds = new DataSet();
             da.Fill(ds);
-            foreach (string name in new string[] { "ID", "Polski" })
-            {
-                if (ds.Tables[0].Columns.Contains(name))
-                    ds.Tables[0].Columns[name].ReadOnly = true;
-            }
+            ds.Tables[0].Columns["ID"].ReadOnly = true;
+            ds.Tables[0].Columns["Polski"].ReadOnly = true;
             kryptonDataGridView1.DataSource = ds.Tables[0];
-            // Released with the form (the caller disposes it), not on FormClosed: under Mono setting
-            // DialogResult already raises the closing events.
-            Disposed += new EventHandler(TranslationBoxDisposed);
         }
 
         void translationButton2Click(object sender, EventArgs e)
         {
             try
             {
-                // A cell still being edited is committed to the table before saving.
-                kryptonDataGridView1.EndEdit();
-                BindingContext[ds.Tables[0]].EndCurrentEdit();
                 // The builder attaches itself to da and makes its UPDATE command from the key (ID).
                 SqlCeCommandBuilder cb = new SqlCeCommandBuilder(da);
                 da.Update(ds);
@@ -59,12 +48,6 @@ namespace Zallanex
         void KryptonDataGridView1DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
             KryptonMessageBox.Show(e.Exception.Message);
-        }
-
-        void TranslationBoxDisposed(object sender, EventArgs e)
-        {
-            da.Dispose();
-            con.Dispose();
         }
 
         void SetLanguage()

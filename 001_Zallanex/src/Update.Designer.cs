@@ -35,6 +35,7 @@ namespace Zallanex
             // 
             // updateButton1
             // 
+            this.updateButton1.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.updateButton1.Location = new System.Drawing.Point(12, 52);
             this.updateButton1.Name = "updateButton1";
             this.updateButton1.Size = new System.Drawing.Size(94, 26);

@@ -3,7 +3,6 @@ namespace Zallanex
     using System;
     using System.Collections.Generic;
     using System.Data.SqlServerCe;
-    using System.Windows.Forms;
     using ComponentFactory.Krypton.Toolkit;
 
     /// <summary>
@@ -20,7 +19,7 @@ namespace Zallanex
         public Update(List<element> ceny, DataFactory DF)
         {
             this.InitializeComponent();
-            this.ceny = ceny ?? new List<element>();
+            this.ceny = ceny;
             this.DF = DF;
             this.SetLanguage();
         }
@@ -36,11 +35,6 @@ namespace Zallanex
         /// Dostęp do bazy biblioteki
         /// </summary>
         private DataFactory DF;
-
-        /// <summary>
-        /// At most this many unmatched references are listed by name in the summary.
-        /// </summary>
-        private const int MaxListed = 30;
         #endregion
 
         #region Metody obslugi zdarzen
@@ -62,10 +56,6 @@ namespace Zallanex
             List<string> notFound = new List<string>();
             SqlCeConnection scon = null;
             SqlCeCommand scmd = null;
-            bool failed = false;
-
-            this.UseWaitCursor = true;
-            Application.DoEvents();
             try
             {
                 scon = new SqlCeConnection(this.DF.conString);
@@ -76,14 +66,14 @@ namespace Zallanex
                 {
                     // cena was made by decimal.ToString() in the current culture, so it is read
                     // back the same way.
-                    double price = Math.Round((double)Convert.ToDecimal(item.cena), 2);
+                    double price = Convert.ToDouble(item.cena);
                     int rows = 0;
                     foreach (string sql in sqls)
                     {
                         scmd.CommandText = sql;
                         scmd.Parameters.Clear();
                         scmd.Parameters.AddWithValue("@price", price);
-                        scmd.Parameters.AddWithValue("@refNb", item.numer ?? string.Empty);
+                        scmd.Parameters.AddWithValue("@refNb", item.numer);
                         rows += scmd.ExecuteNonQuery();
                     }
                     if (rows == 0)
@@ -93,8 +83,6 @@ namespace Zallanex
             }
             catch (Exception ex)
             {
-                failed = true;
-                this.UseWaitCursor = false;
                 KryptonMessageBox.Show(ex.Message);
             }
             finally
@@ -105,25 +93,13 @@ namespace Zallanex
                     scon.Close();
                     scon.Dispose();
                 }
-                this.UseWaitCursor = false;
             }
 
-            // After a failure the count covers the prices written before it, and the dialog stays
-            // open (writing the same prices again is harmless).
+            // After a failure the count covers the prices written before it.
             string message = GUI.Parse("Zaktualizowano") + ": " + rowsAffected + " " + GUI.Parse("wiersz/y");
-            if (!failed && notFound.Count > 0)
-            {
-                message += "\r\n\r\n" + GUI.Parse("Nie znaleziono w bazie:") + " " + notFound.Count + "\r\n";
-                int listed = Math.Min(notFound.Count, MaxListed);
-                message += string.Join(", ", notFound.GetRange(0, listed).ToArray());
-                if (notFound.Count > listed)
-                    message += ", ...";
-            }
+            if (notFound.Count > 0)
+                message += "\r\n\r\n" + GUI.Parse("Nie znaleziono w bazie:") + " " + string.Join(", ", notFound.ToArray());
             KryptonMessageBox.Show(message);
-            // Only a complete update closes the dialog (the button has no DialogResult of its own,
-            // as under Mono that would close it in any case).
-            if (!failed)
-                this.DialogResult = DialogResult.OK;
         }
 
         /// <summary>
