@@ -125,7 +125,7 @@ namespace Zallanex
 		{
 			if (listView1.SelectedIndices.Count > 0) {
 				int i = GetRealIndex(listView1.SelectedIndices[0]);
-				if (i != listView1.Items.Count - 1) {
+				if (i != projekt.SwitchBoards[kryptonListBox2.SelectedIndex].Products.Count - 1) {
 					// Moves the product down by inserting a copy of it two places on, then
 					// removing the original, which still sits at i. Example: [A,B,C] with i=0
 					// gives [A,B,A,C] and then [B,A,C].

@@ -707,7 +707,7 @@ namespace Zallanex
                 // Key values are Keys codes: 67 C, 88 X, 86 V, 46 Delete, 69 E, 68 D, 75 K. With
                 // Ctrl, C copies (Shift+C copies as text), X cuts, V pastes and E edits; Delete, D
                 // and K run their own handlers.
-                if (e.KeyValue == 67)
+                if ((int)e.KeyCode == 67)
                 {
                     if (e.Shift)
                     {
@@ -718,36 +718,36 @@ namespace Zallanex
                     return;
                 }
 
-                if (e.KeyValue == 88)
+                if ((int)e.KeyCode == 88)
                 {
                     ContextMenuItem16Click(null, null);
                     return;
                 }
 
-                if (e.KeyValue == 86)
+                if ((int)e.KeyCode == 86)
                 {
                     ContextMenuItem18Click(null, null);
                     return;
                 }
 
-                if (e.KeyValue == 46)
+                if ((int)e.KeyCode == 46)
                 {
                     ContextMenuItem6Click(null, null);
                     return;
                 }
 
-                if (e.KeyValue == 69)
+                if ((int)e.KeyCode == 69)
                 {
                     KryptonButton12Click(null, null);
                     return;
                 }
 
-                if (e.KeyValue == 68)
+                if ((int)e.KeyCode == 68)
                 {
                     KryptonButton13Click(null, null);
                     return;
                 }
-                if (e.KeyValue == 75)
+                if ((int)e.KeyCode == 75)
                 {
                     ContextMenuItem22Click(null, null);
                     return;

@@ -2,7 +2,7 @@
 // button specs and the headers that hold them. Every ButtonSpec (ButtonSpecAny,
 // ButtonSpecHeaderGroup) is a real Windows Forms Button (highlighted while Checked) placed on the
 // KryptonHeader, KryptonHeaderGroup header or KryptonNumericUpDown whose ButtonSpecs holds it.
-// It shows its Text (or ToolTipTitle when there is no text) and Image, honours Checked, Enabled
+// It shows its Text (or ToolTipTitle when there is no text, arrows aside) and Image, honours Checked, Enabled
 // and Visible, and raises Click when clicked; PerformClick() does the same from code (tests),
 // unless the button is hidden or disabled.
 // Placement: Near-edge buttons sit at the left, the last in the collection outermost; Far-edge
@@ -87,12 +87,13 @@ namespace ComponentFactory.Krypton.Toolkit
                 PlacementChanged(this, EventArgs.Empty);
         }
 
-        /// <summary>The text the button shows: Text, else ToolTipTitle, else an arrow or cross for the fixed types.</summary>
+        /// <summary>The text the button shows: Text, else ToolTipTitle (not for arrows), else an arrow or cross for the fixed types.</summary>
         private string ShownText()
         {
             if (text.Length > 0)
                 return text;
-            if (toolTipTitle.Length > 0)
+            // Arrows show their glyph, as in Krypton (four of them share one narrow header).
+            if (toolTipTitle.Length > 0 && (type < PaletteButtonSpecStyle.ArrowLeft || type > PaletteButtonSpecStyle.ArrowDown))
                 return toolTipTitle;
             if (image != null)
                 return "";
