@@ -87,6 +87,37 @@ namespace ComponentFactory.Krypton.Toolkit
                 binder.TextChanged();
             base.OnTextChanged(e);
         }
+
+        private static readonly System.Reflection.FieldInfo formResult =
+            typeof(Form).GetField("dialog_result", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+
+        /// <summary>
+        /// As on Windows, the button's DialogResult is the form's while the Click handlers run, and
+        /// a handler that sets it back to None keeps the dialog open. Mono's Form closes a modal
+        /// dialog as soon as its DialogResult is set, so the value is only stored until then.
+        /// </summary>
+        protected override void OnClick(EventArgs e)
+        {
+            Form form = FindForm();
+            DialogResult result = DialogResult;
+            if (form == null || !form.Modal || result == DialogResult.None || formResult == null)
+            {
+                base.OnClick(e);
+                return;
+            }
+            DialogResult = DialogResult.None;
+            formResult.SetValue(form, result);
+            try
+            {
+                base.OnClick(e);
+            }
+            finally
+            {
+                DialogResult = result;
+            }
+            if (form.DialogResult == result)
+                form.DialogResult = result;
+        }
     }
 
     /// <summary>A push button that stays down while Checked.</summary>

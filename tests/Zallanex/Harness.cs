@@ -63,9 +63,10 @@ namespace Zallanex.Tests
 
 		void Answer(object sender, EventArgs e)
 		{
-			foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+			// Only the dialog on top is answered: one shown over another waits for it.
+			Form f = Application.OpenForms.Cast<Form>().LastOrDefault(o => o != Form && o.Visible && o.Modal);
+			if (f != null)
 			{
-				if (f == Form || !f.Visible || !f.Modal) continue;
 				object a = answers.Count > 0 ? answers.Dequeue() : DialogResult.Cancel;
 				string type = f.GetType().Name;
 				if (type == "MessageBoxForm")

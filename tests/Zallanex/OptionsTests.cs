@@ -38,13 +38,14 @@ namespace Zallanex.Tests
 			Assert.Equal(1.0, combo.SelectedValue);
 			Assert.Equal("1:1", combo.Text);
 
-			// An empty cell: the message, and the stored list stays. (While the message is up the
-			// dialog under it is left alone: the answer for the message waits for it.)
-			Action<Form> forTheMessage = null;
-			forTheMessage = f => app.Then(forTheMessage);
-			app.Then(EditScales(g => { g.Rows[0].Cells[0].Value = ""; app.Then(forTheMessage); }));
+			// An empty cell: the message, the dialog stays open for the cell, and the stored list stays.
+			bool stays = false;
+			app.Then(EditScales(g => g.Rows[0].Cells[0].Value = ""));
+			app.Then(DialogResult.OK);
+			app.Then((Action<Form>)(f => { stays = f is ScaleBox; f.DialogResult = DialogResult.Cancel; }));
 			app.Click("KryptonButton7Click");
 			Assert.Contains("Proszę uzupełnić puste pola", app.Shown);
+			Assert.True(stays);
 			Assert.Equal("1:10", Stored().viewscale.Tables[0].Rows[0]["Description"]);
 
 			// The choice of scale (views and symbols) is written at once.
