@@ -63,9 +63,6 @@ namespace Zallanex
 			openFileDialog1.FilterIndex = 1;
 			
 			if (openFileDialog1.ShowDialog() == DialogResult.OK) {
-				kryptonListBox2.Items.Clear();
-				listView1.Items.Clear();
-
 				base.UseWaitCursor = true;
 				XmlSerializer xmlSerializer = new XmlSerializer(typeof(Project));
 				FileStream fileStream = null;
@@ -88,6 +85,9 @@ namespace Zallanex
 				} finally {
 					fileStream.Close();
 				}
+				kryptonListBox2.Items.Clear();
+				listView1.Items.Clear();
+
 				SetTextBoxes();
 
 				foreach (SwitchBoard sw in projekt.SwitchBoards) {

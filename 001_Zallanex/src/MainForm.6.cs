@@ -20,7 +20,7 @@ namespace Zallanex
         private void KryptonComboBox9SelectedIndexChanged(object sender, EventArgs e)
         {
             // Work mode 1 shows the buttons and toolbar items below. Any other mode hides them and
-            // clears the block buffer.
+            // ends a block pick that is under way.
             if (kryptonComboBox9.SelectedIndex == 1)
             {
                 kryptonButton6.Visible = true;
@@ -45,7 +45,8 @@ namespace Zallanex
                 toolStripButton8.Visible = false;
                 toolStripButton9.Visible = false;
 
-                ResetBlockBuffer();
+                if (BlockBuffer.mode)
+                    ResetBlockBuffer();
             }
             // Keeps the toolbar combo in step. Its handler writes the index back here, and setting
             // an equal SelectedIndex raises no further change event, so the two do not loop.
@@ -116,6 +117,7 @@ namespace Zallanex
 				}
 				else
 				{
+					StartPosition = FormStartPosition.Manual;	// Mono centres a CenterScreen form after this
 					SetDesktopLocation(x, y);
 
 					Height = Convert.ToInt16(SR.ReadLine());

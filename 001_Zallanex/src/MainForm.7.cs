@@ -121,8 +121,8 @@ namespace Zallanex {
 		
 		void KryptonDataGridView1KeyDown(object sender, KeyEventArgs e) {
 			if(e.Control) {
-				// A key value of 67 is Keys.C, so this handles Ctrl+C.
-				if(e.KeyValue == 67) {
+				// A key code of 67 is Keys.C, so this handles Ctrl+C (under Mono KeyValue carries the modifiers).
+				if((int)e.KeyCode == 67) {
 					KryptonMessageBox.Show("COPY TO CLIPBOARD");
 					ContextMenuItem26Click(null,null);
 				}

@@ -795,6 +795,7 @@ namespace Zallanex
 			this.kryptonDataGridView1.TabIndex = 1;
 			this.kryptonDataGridView1.DoubleClick += new System.EventHandler(this.KryptonDataGridView1DoubleClick);
 			this.kryptonDataGridView1.MouseUp += new System.Windows.Forms.MouseEventHandler(this.KryptonDataGridView1MouseUp);
+			this.kryptonDataGridView1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.KryptonDataGridView1KeyDown);
 			// 
 			// nrref
 			// 

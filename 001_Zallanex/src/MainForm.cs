@@ -380,11 +380,13 @@ namespace Zallanex
                 {
                     string designation = "";
                     // The designation is left empty unless checkbox 1 is checked, and only then
-                    // does the counter advance.
+                    // does the counter advance; a picked block being replaced keeps its own.
                     if (kryptonCheckBox1.Checked)
                     {
                         designation = BuildDesignation(true);
                     }
+                    else if (BlockBuffer.mode)
+                        designation = kryptonTextBox1.Text + kryptonTextBox18.Text + kryptonTextBox2.Text;
                     Product add = new Product(kryptonDataGridView1.Rows[0].Cells[0].Value.ToString(),
                                               designation,
                                               kryptonDataGridView1.Rows[0].Cells[1].Value.ToString(),
@@ -423,6 +425,8 @@ namespace Zallanex
                     {
                         designation = BuildDesignation(true);
                     }
+                    else if (BlockBuffer.mode)
+                        designation = kryptonTextBox1.Text + kryptonTextBox18.Text + kryptonTextBox2.Text;
                     projekt.SwitchBoards[kryptonListBox2.SelectedIndex].AddProduct(kryptonDataGridView1.Rows[0].Cells[0].Value.ToString(),
                                                                                     designation,
                                                                                     kryptonDataGridView1.Rows[0].Cells[1].Value.ToString(),

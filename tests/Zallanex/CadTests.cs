@@ -99,8 +99,7 @@ namespace Zallanex.Tests
 			app.Click("ToolStripButton1Click");
 
 			Assert.Equal(new[] { "ZX-1101|Q1|5|0,0,0|0", "ZX-3105@ZX-9006|K2|5|40,10,0|180" }, Blocks());
-			Assert.StartsWith("ZX-1101/Q1×1 ZX-3105/", List(app));	// the old entry out, the new one in
-			Assert.DoesNotContain("ZX-3103", List(app));
+			Assert.Equal("ZX-1101/Q1×1 ZX-3105/K2×1", List(app));	// the old entry out, the new one in with the drawing's designation
 			Assert.Equal("Wstaw", app.Get<ToolStripButton>("toolStripButton1").Text);
 			Assert.Empty(app.Shown);
 		});

@@ -93,6 +93,7 @@ namespace Zallanex.Tests
 			app.Get<ToolStripComboBox>("toolStripComboBox1").SelectedIndex = 0;
 			Assert.Equal(0, app.Get<KryptonComboBox>("kryptonComboBox9").SelectedIndex);
 			Assert.False(app.Get<ToolStripButton>("toolStripButton6").Available);
+			Assert.True(app.Get<KryptonCheckBox>("kryptonCheckBox4").Checked && (bool)Stored().appoptions.Tables[0].Rows[0]["Odwroc"]);	// no pick: reverse stays
 
 			// No confirmations: a switchboard goes without a question.
 			app.Shown.Clear();

@@ -94,6 +94,7 @@ namespace Zallanex.Tests
 				File.WriteAllText(bad, "to nie jest projekt");
 				app.Then(DialogResult.No).Then(bad).Click("KryptonButton4Click");
 				Assert.Same(p, app.Get<Project>("projekt"));
+				Assert.Equal(p.SwitchBoards.Count, app.Get<ComponentFactory.Krypton.Toolkit.KryptonListBox>("kryptonListBox2").Items.Count);
 				Assert.Equal(5, app.Shown.Count);
 				Assert.Contains("XML", app.Shown[4]);
 			}

@@ -23,10 +23,14 @@ namespace Zallanex.Tests
 			Assert.Equal(new[] { "Zakończyć pracę?", "Zakończyć pracę?" }, app.Shown);
 			// pos.ini holds the layout, which the next start reads back.
 			string[] pos = File.ReadAllLines(Path.Combine(App.Dir, "pos.ini"));
-			pos[4] = "150";
+			pos[0] = "30"; pos[1] = "20"; pos[4] = "150";
 			File.WriteAllLines(Path.Combine(App.Dir, "pos.ini"), pos);
 			using (var next = new MainForm())
+			{
 				Assert.Equal(150, ((SplitContainer)App.Field(next, "kryptonSplitContainer1")).SplitterDistance);
+				next.Show();
+				Assert.Equal(new System.Drawing.Point(30, 20), next.DesktopLocation);
+			}
 		});
 	}
 }
