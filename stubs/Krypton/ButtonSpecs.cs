@@ -432,6 +432,9 @@ namespace ComponentFactory.Krypton.Toolkit
         public ButtonSpecCollection<ButtonSpecAny> ButtonSpecs { get; private set; }
         public bool AllowButtonSpecToolTips { get; set; }
 
+        // Mono keeps ChangingText set when the redrawn text is unchanged, taking the first keystroke for its own; Windows clears it.
+        protected override void UpdateEditText() { base.UpdateEditText(); ChangingText = false; }
+
         protected override void OnLayout(LayoutEventArgs e)
         {
             base.OnLayout(e);

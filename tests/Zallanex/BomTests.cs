@@ -62,13 +62,14 @@ namespace Zallanex.Tests
 			foreach (var (name, value) in values)
 			{
 				object c = App.Field(f, name);
+				if (c is NumericUpDown t && value is string) c = t.Controls.OfType<TextBox>().Single(); // text typed into the box, as by a user
 				if (c is NumericUpDown n) n.Value = Convert.ToDecimal(value); else ((TextBox)c).Text = (string)value;
 			}
 			if (ok == null) f.DialogResult = DialogResult.OK; else ((Button)App.Field(f, ok)).PerformClick();
 		};
 
 		/// <summary>'Dodaj' on the Zestawienie page: a custom product through the Dodaj dialog.</summary>
-		internal static void Dodaj(App app, string refnb, string designation, string description, double price, int count)
+		internal static void Dodaj(App app, string refnb, string designation, string description, double price, object count)
 		{
 			app.Then(Fill("editButton1", ("editTextBox1", refnb), ("editTextBox2", designation), ("editTextBox3", description), ("editNumericUpDown1", price), ("editNumericUpDown2", count)));
 			app.Get<Button>("kryptonButton15").PerformClick();
@@ -229,16 +230,17 @@ namespace Zallanex.Tests
 			Assert.Equal(new[] { "ZX-3201", "ZX-1101", "ZX-3301" }, Rows(app));
 
 			Select(app, 1);
-			app.Then(Fill("editButton1", ("editTextBox2", "Q1"), ("editTextBox3", "Wyłącznik B10 z blokadą"), ("editNumericUpDown2", 4)));
+			app.Then(Fill("editButton1", ("editTextBox2", "Q1"), ("editTextBox3", "Wyłącznik B10 z blokadą"), ("editNumericUpDown2", "4")));
 			app.Get<Button>("kryptonButton12").PerformClick();
 			Product p = products[1];
 			Assert.Equal(new object[] { "Q1", "Wyłącznik B10 z blokadą", 4, Product.type.custom }, new object[] { p.Designation, p.Description, p.Count, p.Custom });
 			Assert.Equal(System.Drawing.Color.FromArgb(255, 255, 204), lv.Items[1].BackColor);
 			Assert.Equal(string.Format("{0:C2}", 74.0), lv.Items[1].SubItems[5].Text);
 
-			Dodaj(app, "KAB", "W1", "Kabel", 2.5, 10);
+			Dodaj(app, "KAB", "W1", "Kabel", 2.5, "3");
+			Assert.Equal(new[] { "3", string.Format("{0:C2}", 7.5) }, new[] { lv.Items[3].SubItems[4].Text, lv.Items[3].SubItems[5].Text });
 			Dodaj(app, "KAB", "W1", "Kabel", 2.5, 5);
-			Assert.Equal(new object[] { "KAB", 15, 4, Product.type.custom }, new object[] { products[3].RefNB, products[3].Count, products[3].pindex, products[3].Custom });
+			Assert.Equal(new object[] { "KAB", 8, 4, Product.type.custom }, new object[] { products[3].RefNB, products[3].Count, products[3].pindex, products[3].Custom });
 
 			Select(app, 0, 2);
 			app.Then(DialogResult.OK);
