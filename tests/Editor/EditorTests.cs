@@ -103,6 +103,20 @@ namespace Tests.Editor
 			Assert.False(ed.Form.ds.HasChanges());
 			Assert.Equal(Column(db, "Name"), Column(ed.Shows, "Name"));
 			Assert.Equal("Rows: " + (before + 1), ed.Header);
+
+			// A product's Description edited with the grid scrolled right: saved, and the emptied grid still paints.
+			ShowProd(ed);
+			Select(ed, 2, 1, 0);
+			ed.Grid.CurrentCell = ed.Grid.Rows[0].Cells["Description"];
+			Assert.True(ed.Grid.HorizontalScrollingOffset > 0); // scrolled right
+			string refNb = ed.Shows.Rows[0]["RefNb"].ToString();
+			ed.Shows.Rows[0]["Description"] = "Opis zmieniony";
+			ed.Call("KryptonButton4Click", null, None);
+			ed.Grid.DrawToBitmap(new System.Drawing.Bitmap(ed.Grid.Width, ed.Grid.Height), ed.Grid.ClientRectangle);
+			DataRow prod = ed.Query("select Description, Date1 from Prod where RefNb = @p0", refNb).Rows[0];
+			Assert.Equal("Opis zmieniony", prod["Description"]);
+			Assert.InRange((DateTime)prod["Date1"], start, DateTime.Now);
+			Assert.Empty(ed.Shown);
 		});
 
 		[Fact]
