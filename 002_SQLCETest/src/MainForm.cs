@@ -535,8 +535,6 @@ namespace SQLCETest
 			if (kryptonComboBox3.SelectedItem.ToString() == "Prod")
 			{
 				kryptonHeader1.Values.Description = "Rows: 0";
-				// Mono's grid keeps its scroll to the right once emptied and then fails to paint; moving to the first cell scrolls it back.
-				if (kryptonDataGridView1.RowCount > 0) kryptonDataGridView1.CurrentCell = kryptonDataGridView1[0, 0];
 				kryptonDataGridView1.DataSource = null;
 				BuildTree();
 			}

@@ -271,6 +271,9 @@ namespace ComponentFactory.Krypton.Toolkit
         public KryptonDataGridView() { StateCommon = new PaletteDataGridViewState(); }
 
         public bool HideOuterBorders { get; set; }
+
+        // Mono's grid keeps its scroll to the right once emptied and then fails to paint; moving to the first cell first scrolls it back.
+        public new object DataSource { get { return base.DataSource; } set { if (value == null && RowCount > 0) CurrentCell = this[0, 0]; base.DataSource = value; } }
         public PaletteDataGridViewState StateCommon { get; private set; }
 
         protected override DataGridViewRowCollection CreateRowsInstance() { return new RowCollection(this); }
