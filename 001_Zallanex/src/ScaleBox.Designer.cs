@@ -11,7 +11,11 @@ namespace Zallanex
             InitializeComponent();
             SetLanguage();
             Text = title;
-            kryptonDataGridView1.DataSource = datasource.Tables[0];
+            // Mono's DataGridView fails on a row added to a bound table (OnUserAddedRow), so the grid holds a copy of the table, empty cells DBNull as there.
+            foreach (System.Data.DataColumn c in datasource.Tables[0].Columns)
+                kryptonDataGridView1.Columns.Add(new DataGridViewTextBoxColumn { Name = c.ColumnName, HeaderText = c.ColumnName, CellTemplate = new DataGridViewTextBoxCell { ValueType = c.DataType, Value = DBNull.Value } });
+            foreach (System.Data.DataRow r in datasource.Tables[0].Rows)
+                kryptonDataGridView1.Rows.Add(r.ItemArray);
         }
         void scaleButton2Click(object sender, EventArgs e)
         {

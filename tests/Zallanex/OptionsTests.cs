@@ -56,6 +56,45 @@ namespace Zallanex.Tests
 			Assert.Equal(5.0, opcje["Skala_Symboli"]);
 		});
 
+		// Typed as into the grid's new row: each cell edited, then the next cell taken, then another row.
+		static void TypeNewRow(DataGridView g, params string[] cells)
+		{
+			int row = g.NewRowIndex;
+			for (int j = 0; j < cells.Length; j++)
+			{
+				g.CurrentCell = g.Rows[row].Cells[j];
+				g.BeginEdit(true);
+				g.EditingControl.Text = cells[j];
+			}
+			g.CurrentCell = g.Rows[0].Cells[0];
+		}
+
+		[Fact]
+		public void ScaleBox_RowTypedIntoTheNewRow_IsStoredListedAndChosen() => App.Run(app =>
+		{
+			var views = app.Get<KryptonComboBox>("kryptonComboBox10");
+			var symbols = app.Get<KryptonComboBox>("kryptonComboBox11");
+			app.Then(EditScales(g => TypeNewRow(g, "1:20", "Pomniejszenie 20 razy", "0,05", "1", "20")));
+			app.Click("KryptonButton7Click");
+			app.Then(EditScales(g => TypeNewRow(g, "10:1", "Symbole dziesięciokrotne", "10", "10", "1")));
+			app.Click("KryptonButton8Click");
+			Assert.Empty(app.Shown);
+
+			SettingsFactory sf = Stored();
+			sf.GetSymbolScales();
+			Assert.Equal(new object[] { "1:20", "Pomniejszenie 20 razy", 0.05, 1, 20 }, sf.viewscale.Tables[0].Rows[5].ItemArray);
+			Assert.Equal(new object[] { "10:1", "Symbole dziesięciokrotne", 10.0, 10, 1 }, sf.symbolscale.Tables[0].Rows[5].ItemArray);
+			Assert.Equal(6, views.Items.Count);
+			Assert.Equal(6, symbols.Items.Count);
+			views.SelectedIndex = 5;
+			symbols.SelectedIndex = 5;
+			Assert.Equal("1:20", views.Text);
+			Assert.Equal("10:1", symbols.Text);
+			DataRow opcje = Stored().appoptions.Tables[0].Rows[0];
+			Assert.Equal(0.05, opcje["Skala_Widoku"]);
+			Assert.Equal(10.0, opcje["Skala_Symboli"]);
+		});
+
 		[Fact]
 		public void Defaults_WorkMode_Confirmations_Designations_Language_Look_TakeEffect() => App.Run(app =>
 		{
