@@ -226,6 +226,7 @@ namespace SQLCETest
    			// The file is read in the system's default ANSI code page. The shared comm must
    			// already have a connection.
    			System.IO.StreamReader zbior = new StreamReader(new FileStream(@"C:\Users\editor\Documents\MultiRef.txt", FileMode.Open), Encoding.Default);
+   			try {
    			while ((line = zbior.ReadLine()) != null)
    			{
    				cols = line.Split('\t');
@@ -241,7 +242,7 @@ namespace SQLCETest
   				comm.ExecuteNonQuery();					
    				
    			}
-   			zbior.Close();
+   			} finally { zbior.Close(); }
    		
    		
    		}
@@ -255,6 +256,7 @@ namespace SQLCETest
    			int i=0;
    			
    			System.IO.StreamReader zbior = new StreamReader(new FileStream(@"C:\Users\editor\Documents\Prods.txt", FileMode.Open), Encoding.Default);
+   			try {
    			while ((line = zbior.ReadLine()) != null)
    			{
    				cols = line.Split('\t');
@@ -280,7 +282,7 @@ namespace SQLCETest
   				comm.ExecuteNonQuery();					
    				
    			}
-   			zbior.Close();
+   			} finally { zbior.Close(); }
 			
 			MessageBox.Show("wrzuciłem: " + i.ToString() + " rekordów");
    		}
@@ -342,8 +344,8 @@ namespace SQLCETest
 			// Compact
 			
 			SqlCeEngine what = new SqlCeEngine(connectionstring);
-			// The database is compacted in place, using the same connection string as its target.
-			what.Compact(connectionstring);
+			// With no target the database is compacted in place (its own file as the target already exists).
+			what.Compact(null);
 			
 			MessageBox.Show("Compact done");
 		}

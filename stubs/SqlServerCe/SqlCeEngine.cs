@@ -1,5 +1,5 @@
 // Stand-in for System.Data.SqlServerCe.SqlCeEngine (SQL Server Compact): Compact is SQLite's
-// VACUUM, in place when the target names the same file (or none), else VACUUM INTO the new file.
+// VACUUM, in place when no target is given, else VACUUM INTO the target, which must not exist yet.
 using System;
 using System.IO;
 
@@ -12,10 +12,9 @@ namespace System.Data.SqlServerCe
 
         public void Compact(string destConnectionString)
         {
-            string source = Path.GetFullPath(SqlCeDialect.DataSource(connectionString));
-            string target = string.IsNullOrEmpty(destConnectionString) ? source : Path.GetFullPath(SqlCeDialect.DataSource(destConnectionString));
+            string target = string.IsNullOrEmpty(destConnectionString) ? null : Path.GetFullPath(SqlCeDialect.DataSource(destConnectionString));
             using (var con = new SqlCeConnection(connectionString))
-            using (var cmd = new SqlCeCommand(target == source ? "VACUUM" : "VACUUM INTO '" + target.Replace("'", "''") + "'", con))
+            using (var cmd = new SqlCeCommand(target == null ? "VACUUM" : "VACUUM INTO '" + target.Replace("'", "''") + "'", con))
             {
                 con.Open();
                 cmd.ExecuteNonQuery();
