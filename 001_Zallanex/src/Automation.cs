@@ -66,7 +66,7 @@ namespace Zallanex
                 // the CAD window.
                 actHook.Stop();
                 // Services are tried in this order. The first one that connects is kept and the
-                // rest are skipped.
+                // rest are skipped; if none connects, getCad reports it and returns null.
                 string[] services = { "AutoCAD.R18.DDE", "AutoCAD.R17.DDE", "AutoCAD.R16.DDE", "AutoCAD.R15.DDE", "AutoCAD LT.DDE" };
                 foreach (string service in services)
                 {
@@ -78,6 +78,7 @@ namespace Zallanex
                         return;
                     } catch { ddc.Dispose(); }
                 }
+                throw new InvalidOperationException();
 			}
             public bool wstawBlok(MainForm main)
             {
@@ -378,14 +379,20 @@ namespace Zallanex
                     return null;
                 }
                 else {
+		            try {
 		            switch (cadversion)
 		            {
 		                case "lt": return new AutoCadLT();
 		                // Both "lt" and "full" are driven through AutoCadLT.
 		                case "full": return new AutoCadLT();
 		            }
-                	// Reached only if cadversion is neither value, which the loops above never
-                	// leave when exactly one instance is found.
+		            } catch (InvalidOperationException) {
+		                KryptonMessageBox.Show(GUI.Parse("Nie wykryto aktywnych aplikacji CAD") + " \n" +
+		                             GUI.Parse("Proszę uruchomić AutoCad/AutoCad LT"));
+		            }
+                	// Reached when the CAD program accepts no conversation, or if cadversion is
+                	// neither value, which the loops above never leave when exactly one instance is
+                	// found.
                 	return null;	
                 }
         	}

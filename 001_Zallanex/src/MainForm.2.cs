@@ -166,7 +166,9 @@ namespace Zallanex
 						// select[1]. select[0] is x,y,z,xscale,yscale,zscale,rotation and then the
 						// reference numbers. For example, "1.5,2,0,1,1,1,90,'A1,A2@B1','Q1'"
 						// yields refno "A1,A2@B1" and designation "Q1".
-						StreamReader sr=new StreamReader(new FileStream(Application.StartupPath+"\\getsel.txt",FileMode.Open),System.Text.Encoding.Default);
+						StreamReader sr=null;
+						try {
+						sr=new StreamReader(new FileStream(Application.StartupPath+"\\getsel.txt",FileMode.Open),System.Text.Encoding.Default);
 						if(!sr.EndOfStream)
 						{
 							string[] select = sr.ReadLine().Split(new string[] {"','"},StringSplitOptions.None);
@@ -175,13 +177,13 @@ namespace Zallanex
 							toolStripMenuItem4.Checked=false;
 							toolStripButton7.Text=GUI.Parse("Anuluj");
 							BlockBuffer.mode=true;
-							BlockBuffer.x=Convert.ToDouble(parameters[0].Replace('.',','));
-							BlockBuffer.y=Convert.ToDouble(parameters[1].Replace('.',','));
-							BlockBuffer.z=Convert.ToDouble(parameters[2].Replace('.',','));
-							BlockBuffer.xscale=Convert.ToDouble(parameters[3].Replace('.',','));
-							BlockBuffer.yscale=Convert.ToDouble(parameters[4].Replace('.',','));
-							BlockBuffer.zscale=Convert.ToDouble(parameters[5].Replace('.',','));
-							BlockBuffer.rotation=Convert.ToDouble(parameters[6].Replace('.',','));
+							BlockBuffer.x=Convert.ToDouble(parameters[0],System.Globalization.CultureInfo.InvariantCulture);
+							BlockBuffer.y=Convert.ToDouble(parameters[1],System.Globalization.CultureInfo.InvariantCulture);
+							BlockBuffer.z=Convert.ToDouble(parameters[2],System.Globalization.CultureInfo.InvariantCulture);
+							BlockBuffer.xscale=Convert.ToDouble(parameters[3],System.Globalization.CultureInfo.InvariantCulture);
+							BlockBuffer.yscale=Convert.ToDouble(parameters[4],System.Globalization.CultureInfo.InvariantCulture);
+							BlockBuffer.zscale=Convert.ToDouble(parameters[5],System.Globalization.CultureInfo.InvariantCulture);
+							BlockBuffer.rotation=Convert.ToDouble(parameters[6],System.Globalization.CultureInfo.InvariantCulture);
 							// Reference numbers can themselves contain commas, so everything from
 							// part 7 onwards is joined back with commas and the quotes are
 							// removed.
@@ -202,7 +204,8 @@ namespace Zallanex
 							FindBlock();
 						}
 						else KryptonMessageBox.Show(GUI.Parse("Nie wskazano bloku"));
-						sr.Close();
+						} catch(Exception ex) { KryptonMessageBox.Show(ex.Message);
+						} finally { if(sr!=null) sr.Close(); }
 					}
 					else
 						return;
@@ -353,7 +356,7 @@ namespace Zallanex
 							// if it is lost or an insert fails.
 							cad=Automation.CadList.getCad();
 							if(cad==null)
-								return;
+								break;
 							if(!cad.wstawBlok(this)) break;
 							count--;
 						}
@@ -707,6 +710,7 @@ namespace Zallanex
                     // FileMode.Create overwrites an existing file.
                     writer = new FileStream(saveFileDialog1.FileName, FileMode.Create);
                     serializer.Serialize(writer, projekt);
+                    projekt.project_name_path=saveFileDialog1.FileName;
                 }
                 catch (Exception ex)
                 {
@@ -718,7 +722,6 @@ namespace Zallanex
                     // The writer is closed even when serialisation throws.
                     if(writer!=null)
                         writer.Close();
-                    projekt.project_name_path=saveFileDialog1.FileName;
                     TitlesRefresh();
                 }
             }

@@ -67,7 +67,7 @@ namespace Zallanex
 				XmlSerializer xmlSerializer = new XmlSerializer(typeof(Project));
 				FileStream fileStream = null;
 				try {
-					fileStream = new FileStream(openFileDialog1.FileName, FileMode.Open);
+					fileStream = new FileStream(openFileDialog1.FileName, FileMode.Open, FileAccess.Read);
 				} catch (Exception ex) {
 					KryptonMessageBox.Show(ex.Message + "\n" + ex.Source);
 					base.UseWaitCursor = false;
@@ -384,6 +384,7 @@ namespace Zallanex
 			
 			Stream destFile = new FileStream(Application.StartupPath + @"\put.scr", FileMode.CreateNew);
 			TextWriter writeStreamWriter = new StreamWriter(destFile, System.Text.Encoding.Default);
+			try {
 
 			// With attreq set to 1, the insert prompts for attribute values. The lines written
 			// after the rotation answer those prompts in order, so their number and order must
@@ -469,9 +470,11 @@ namespace Zallanex
 				writeStreamWriter.WriteLine(rows[0]["RefNb"].ToString() + "@" + atrib.TrimEnd( new char[] { ',' } ));
 			}
 			
+			} finally {
 			writeStreamWriter.Close();
 			writeStreamWriter.Dispose();
 			destFile.Dispose();
+			}
 			
 			return(1);
 		}

@@ -210,7 +210,7 @@ namespace Zallanex
 			} finally {
 				// RefNb may hold several references separated by commas, e.g. "A1,B2" gives two
 				// entries.
-				string[] multi = foundRows[0]["RefNb"].ToString().Split(',');
+				string[] multi = foundRows.Length > 0 ? foundRows[0]["RefNb"].ToString().Split(',') : new string[0];
 				kryptonHeaderGroup2.ValuesPrimary.Heading = notatka1+"\n\n"+notatka2;
 				int i;
 				// Rows whose first cell is yellow are kept, and all others are removed. The loop
@@ -222,12 +222,14 @@ namespace Zallanex
 				// An upper bound above 0 means at least two references; a single reference goes to
 				// the else branch.
 				if (multi.GetUpperBound(0)>0) {
+					int wstawione = 0;
 					for (i = 0; i <= multi.GetUpperBound(0); i++) {
 						DF.GetMultiRef_list(multi[i]);
 						try {
-							// Each reference is inserted at position i, so the looked-up rows
-							// appear in RefNb order above the kept yellow rows.
-							kryptonDataGridView1.Rows.Insert(i, DF.multi_listSet.Tables[0].Rows[0]["RefNb"], DF.multi_listSet.Tables[0].Rows[0]["Name"], DF.multi_listSet.Tables[0].Rows[0]["Price"]);
+							// Each reference found is inserted after those before it, so the
+							// looked-up rows appear in RefNb order above the kept yellow rows.
+							kryptonDataGridView1.Rows.Insert(wstawione, DF.multi_listSet.Tables[0].Rows[0]["RefNb"], DF.multi_listSet.Tables[0].Rows[0]["Name"], DF.multi_listSet.Tables[0].Rows[0]["Price"]);
+							wstawione++;
 						} catch (IndexOutOfRangeException) {
 							// A reference with no matching row is reported and skipped, and the
 							// remaining references are still added.
@@ -235,7 +237,7 @@ namespace Zallanex
 							ComponentFactory.Krypton.Toolkit.KryptonMessageBox.Show(multi[i].ToString());
 						}
 					}
-				} else {
+				} else if (foundRows.Length > 0) {
 					// A single reference takes its description from the catalogue row itself,
 					// while several references take Name from the per-reference lookup.
 					kryptonDataGridView1.Rows.Insert(0, foundRows[0]["RefNb"].ToString(), foundRows[0]["Description"].ToString(),foundRows[0]["Price"]);

@@ -82,6 +82,7 @@ namespace Zallanex
             kryptonSplitContainer3.SplitterDistance = (int)Math.Round(168 * factor); ;
             kryptonSplitContainer4.SplitterDistance = (int)Math.Round(252 * factor); ;
             kryptonSplitContainer5.SplitterDistance = (int)Math.Round(433 * factor);
+            g.Dispose();
 
             kryptonPanel1.Dock = DockStyle.Fill;
             kryptonPanel2.Dock = DockStyle.Fill;
@@ -336,9 +337,9 @@ namespace Zallanex
                 // Only the first selected row is edited, mapped from its view position to the
                 // product index.
                 int indeks = GetRealIndex(listView1.SelectedIndices[0]);
-                // The first visible row is remembered so the scroll position can be put back after
-                // RefreshList rebuilds the view.
-                int topitem = listView1.TopItem.Index;
+                // The first visible row is remembered, as its product index, so the scroll position
+                // can be put back after RefreshList rebuilds the view with every kit closed.
+                int topitem = GetRealIndex(listView1.TopItem.Index);
                 Edit Porada = new Edit(projekt.SwitchBoards[kryptonListBox2.SelectedIndex].Products[indeks]);
                 if (Porada.ShowDialog() == DialogResult.OK)
                 {
@@ -475,8 +476,8 @@ namespace Zallanex
 
         void ToolStripTextBox1KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
-			// Only digit key presses reach the box.
-			if (!Char.IsDigit(e.KeyChar))
+			// Only digit and Backspace key presses reach the box.
+			if (!Char.IsDigit(e.KeyChar) && e.KeyChar != '\b')
 			e.Handled = true;
 		}
 

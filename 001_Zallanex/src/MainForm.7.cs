@@ -141,7 +141,8 @@ namespace Zallanex {
 				schowek = schowek + kryptonDataGridView1.Rows[row].Cells[2].Value.ToString() + "\r\n";
             }
 			
-			Clipboard.SetText(schowek);
+			if (schowek != "")
+				Clipboard.SetText(schowek);
 		}
 
 
@@ -281,8 +282,8 @@ namespace Zallanex {
                     this.kryptonTextBox20.Text = "";
                 scon.Close();
                 scon.Dispose();
-                da.Dispose();
-                ds.Dispose();
+                if (da != null) da.Dispose();
+                if (ds != null) ds.Dispose();
             }
         }
 
@@ -351,7 +352,8 @@ namespace Zallanex {
 		void GetAccessories()
 		{
 			// The list box index is used as a row index into the product table, so both must keep
-			// the same order.
+			// the same order. With no product selected the list stays empty.
+			if (this.kryptonListBox1.SelectedIndex < 0) { this.kryptonDataGridView2.Rows.Clear(); return; }
 			this.DF.GetAccessories_list(this.DF.prod_product_listSet.Tables[0].Rows[this.kryptonListBox1.SelectedIndex]["Product"].ToString());
 			this.kryptonDataGridView2.Rows.Clear();
 			int rowKrypton = 1;

@@ -71,6 +71,7 @@ namespace Zallanex
                 // The unknown-block counter is reset here and increased by FindAndPaste, once per
                 // block with no catalogue match.
                 BlockBuffer.emptyblocks = 0;
+                try {
                 while ((line = r.ReadLine()) != null)
                 {
                     // Each line of get.txt must carry at least one character at each end, which is
@@ -86,6 +87,7 @@ namespace Zallanex
                     // CenaZestawienia runs once after every line read.
                     CenaZestawienia();
                 }
+                } catch (Exception ex) { KryptonMessageBox.Show(ex.Message); }
 
                 r.Close();
 
@@ -141,20 +143,22 @@ namespace Zallanex
                 {
                     if (temp.GetUpperBound(0) > 0)
                     {
+                        int wstawione = 0;
                         for (int i = 0; i <= temp.GetUpperBound(0); i++)
                         {
                             DF.GetMultiRef_list(temp[i].ToString());
                             try
                             {
-                                // Main references are inserted at position i, ahead of the
-                                // accessory rows already appended, so row 0 is always the first
-                                // main reference. A reference with no row throws
+                                // Main references found are inserted after those before them,
+                                // ahead of the accessory rows already appended, so row 0 is the
+                                // first main reference found. A reference with no row throws
                                 // IndexOutOfRangeException from Rows[0]; that reference is then
                                 // reported and left out of the grid.
-                                kryptonDataGridView3.Rows.Insert(i, DF.multi_listSet.Tables[0].Rows[0]["RefNb"],
+                                kryptonDataGridView3.Rows.Insert(wstawione, DF.multi_listSet.Tables[0].Rows[0]["RefNb"],
                                                                  DF.multi_listSet.Tables[0].Rows[0]["Name"],
                                                                  DF.multi_listSet.Tables[0].Rows[0]["Price"]
                                                                 );
+                                wstawione++;
                             }
                             catch (IndexOutOfRangeException)
                             {
@@ -533,6 +537,7 @@ namespace Zallanex
                 SqlCeConnection cn = new SqlCeConnection("Datasource=" + Application.StartupPath + "\\SCHN_SETTINGS.sdf");
                 cn.Open();
                 SqlCeCommand cmd = new SqlCeCommand("DELETE * FROM view_scale_list", cn);
+                try {
                 cmd.ExecuteNonQuery();
                 // The grid's last row is never written. The INSERT has no column list, so the five
                 // cells must follow the table's column order.
@@ -547,7 +552,8 @@ namespace Zallanex
                     cmd.Parameters.AddWithValue("@p4", tempView.Rows[i].Cells[4].Value);
                     cmd.ExecuteNonQuery();
                 }
-                cn.Close();
+                } catch (Exception ex) { KryptonMessageBox.Show(ex.Message);
+                } finally { cn.Close(); }
 
                 // The table is reloaded from the database before rebinding, so the combo box shows
                 // what was stored, not the dialog's grid.
@@ -573,6 +579,7 @@ namespace Zallanex
                 SqlCeConnection cn = new SqlCeConnection("Datasource=" + Application.StartupPath + "\\SCHN_SETTINGS.sdf");
                 cn.Open();
                 SqlCeCommand cmd = new SqlCeCommand("DELETE * FROM symbol_scale_list", cn);
+                try {
                 cmd.ExecuteNonQuery();
                 for (int i = 0; i < tempView.Rows.Count - 1; i++)
                 {
@@ -585,7 +592,8 @@ namespace Zallanex
                     cmd.Parameters.AddWithValue("@p4", tempView.Rows[i].Cells[4].Value);
                     cmd.ExecuteNonQuery();
                 }
-                cn.Close();
+                } catch (Exception ex) { KryptonMessageBox.Show(ex.Message);
+                } finally { cn.Close(); }
 
                 SF.GetSymbolScales();
                 kryptonComboBox11.DataSource = SF.symbolscale.Tables[0];

@@ -65,6 +65,7 @@ namespace Zallanex
         public Product(string RefNB, string Description, double Price, type Custom)
         {
             this.RefNB = RefNB;
+            this.Designation = "";
             this.Description = Description;
             this.Price = Math.Round(Price, 2);
             this.Custom = Custom;

@@ -176,9 +176,10 @@ namespace Zallanex
             {
                 if (p.RefNB == mp.RefNB && p.Designation == mp.Designation && p.Description == mp.Description && p.Price == mp.Price && p.Custom == mp.Custom && mp.Products.Count == p.Products.Count)
                 {
+                    add = true;
                     for (int counter = 0; counter < p.Products.Count; counter++)
                     {
-                        if (p.Products[counter].RefNB != mp.Products[counter].RefNB && p.Products[counter].Designation != mp.Products[counter].Designation && p.Products[counter].Description != mp.Products[counter].Description && p.Products[counter].Price != mp.Products[counter].Price && p.Products[counter].Custom != mp.Products[counter].Custom)
+                        if (p.Products[counter].RefNB != mp.Products[counter].RefNB || p.Products[counter].Designation != mp.Products[counter].Designation || p.Products[counter].Description != mp.Products[counter].Description || p.Products[counter].Price != mp.Products[counter].Price || p.Products[counter].Custom != mp.Products[counter].Custom)
                             add = false;
                     }
                     if (add)
@@ -277,11 +278,12 @@ namespace Zallanex
                 int tmpindex = 0;
                 foreach (Product p in Products)
                 {
-                    if (p.RefNB == refnb && p.Designation == designation && p.Custom == 0 && p.Products.Count==tmp.GetUpperBound(0))
+                    if (p.RefNB == tmp[0] && p.Designation == designation && p.Custom == 0 && p.Products.Count==tmp.Length)
                     {
+                        write = true;
                         for (int counter = 0; counter < p.Products.Count; counter++)
                         {
-                            if (p.Products[counter].RefNB != tmp[counter] && p.Products[counter].Designation != designation)
+                            if (p.Products[counter].RefNB != tmp[counter] || p.Products[counter].Designation != designation)
                                 write = false;
                         }
                         if (write)

@@ -178,6 +178,47 @@ namespace Zallanex.Tests
 		});
 
 		[Fact]
+		public void Wskaz_PointReadTheSameUnderADotCulture_MissingSelectionFileReportedFormUsable() => WithCad(
+			Block(1, "ZX-1101", "Q1", "5", "1.5,2,0") + "pick 1\n", app =>
+		{
+			Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+			try { app.Click("ToolStripButton7Click"); }
+			finally { Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("pl-PL"); }
+			Assert.Equal(new[] { 1.5, 2 }, new[] { BlockBuffer.x, BlockBuffer.y });
+			app.Click("ToolStripButton7Click");										// Anuluj
+
+			string template = Path.Combine(App.Dir, "szablonsel.txt");
+			File.Delete(Path.Combine(App.Dir, "getsel.txt"));
+			File.Move(template, template + ".bak");								// the CAD program writes no selection file
+			try { app.Click("ToolStripButton7Click"); }
+			finally { File.Move(template + ".bak", template); }
+			Assert.Contains("getsel.txt", Assert.Single(app.Shown));
+			Assert.Equal(new object[] { true, false, "Wstaw" }, new object[] { app.Form.Enabled, app.Form.UseWaitCursor, app.Get<ToolStripButton>("toolStripButton1").Text });
+		});
+
+		[Fact]
+		public void Pobierz_KitReferenceMissingIsReportedAndLeftOut_ShortLineReportedFormUsable() => WithCad(
+			Block(1, "ZX-3302,ZX-3312", "S1"), app =>
+		{
+			using (var cn = new System.Data.SqlServerCe.SqlCeConnection("Datasource=" + Path.Combine(App.Dir, "SCHN_LIBRARY.sdf")))
+			{
+				cn.Open();
+				new System.Data.SqlServerCe.SqlCeCommand("DELETE FROM MultiRef WHERE RefNb = 'ZX-3302'", cn).ExecuteNonQuery();
+			}
+			app.Click("KryptonButton2Click");										// Pobierz
+			Assert.Equal(new[] { "Brak wiersza/y danych", "ZX-3302" }, app.Shown);
+			Assert.Equal("ZX-3312/S1×1", List(app));
+
+			string template = Path.Combine(App.Dir, "szablon.txt"), text = File.ReadAllText(template);
+			File.WriteAllLines(template, File.ReadAllLines(template).Where(l => !l.StartsWith("REFERENCJA")));
+			app.Shown.Clear();
+			try { app.Click("KryptonButton2Click"); }
+			finally { File.WriteAllText(template, text); }
+			Assert.Single(app.Shown);
+			Assert.Equal(new object[] { true, false }, new object[] { app.Form.Enabled, app.Form.UseWaitCursor });
+		});
+
+		[Fact]
 		public void UserEscapes_NothingInsertedPickedOrRead() => WithCad(Block(1, "ZX-1101", "Q1") + "pick 1\n", app =>
 		{
 			app.Click("KryptonButton2Click");

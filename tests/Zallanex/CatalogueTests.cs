@@ -61,14 +61,32 @@ namespace Zallanex.Tests
 			Assert.Equal(new[] { "Brak wiersza/y danych", "ZX-3311" }, app.Shown);
 			Assert.Equal(new[] { "ZX-3301|Napęd przycisku ZX-P zielony|14,5" }, Grid(app));
 			Assert.Equal("Cena: 14,50 zł", Price(app));
-		}, before: app =>
+
+			app.Shown.Clear();
+			app.Get<ComboBox>("param1Combo").SelectedIndex = 1;		// czerwony: its first reference is missing
+			Assert.Equal(new[] { "Brak wiersza/y danych", "ZX-3302" }, app.Shown);
+			Assert.Equal(new[] { "ZX-3312|Blok styków ZX-P 1NC|7,2" }, Grid(app));
+		}, before: app => Library("DELETE FROM MultiRef WHERE RefNb IN ('ZX-3311', 'ZX-3302')"));
+
+		static void Library(string sql)
 		{
 			using (var cn = new SqlCeConnection("Datasource=" + Path.Combine(App.Dir, "SCHN_LIBRARY.sdf")))
 			{
 				cn.Open();
-				new SqlCeCommand("DELETE FROM MultiRef WHERE RefNb = 'ZX-3311'", cn).ExecuteNonQuery();
+				new SqlCeCommand(sql, cn).ExecuteNonQuery();
 			}
-		});
+		}
+
+		[Fact]
+		public void Insert_KitsDifferingInOnePartStayApart_SameKitAgainIsCounted() => App.Run(app =>
+		{
+			Choose(app, 2, 1, 1);													// ZX-3301 + ZX-3311
+			app.Click("ToolStripButton1Click");
+			app.Get<ComboBox>("param2Combo").SelectedIndex = 1;						// ZX-3301 + ZX-3312, at the same price
+			app.Click("ToolStripButton1Click");
+			app.Click("ToolStripButton1Click");
+			Assert.Equal(new[] { "ZX-3301,ZX-3311×1", "ZX-3301,ZX-3312×2" }, Board(app).Select(p => p.JoinProds() + "×" + p.Count));
+		}, before: app => Library("UPDATE MultiRef SET Price = 6.8 WHERE RefNb = 'ZX-3312'"));
 
 		[Fact]
 		public void Insert_CountOwnDesignationCounterReversedAutomatic_ThenSelectionAndDesignationHistory() => App.Run(app =>
@@ -137,6 +155,12 @@ namespace Zallanex.Tests
 			app.Click("KryptonDataGridView1DoubleClick");
 			Assert.Equal(new[] { "ZX-1101|Wyłącznik nadprądowy ZX-S 1P B10|18,5" }, Grid(app));
 			Assert.Equal("Cena: 18,50 zł", Price(app));
+
+			app.Get<KryptonListBox>("kryptonListBox1").SelectedIndex = -1;			// no product: both grids empty
+			Assert.Empty(Grid(app, "kryptonDataGridView2"));
+			Assert.Empty(Grid(app));
+			app.Get<KryptonContextMenuItem>("kryptonContextMenuItem26").PerformClick();	// copying the empty grid
+			Assert.Empty(app.Shown);
 		});
 
 		static System.Action<Form> Search(string refnb, string desc, int row, bool wstaw = false) => f =>

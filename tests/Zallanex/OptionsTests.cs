@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.IO;
 using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
 using Xunit;
@@ -179,6 +180,14 @@ namespace Zallanex.Tests
 			Assert.Equal("", price.Text);
 			Assert.Equal(new[] { "Znaleziono: 1 wiersz/y", "Zaktualizowano: 1 wiersz/y", "Znaleziono: 1 wiersz/y",
 				"Znaleziono: 1 wiersz/y", "Zaktualizowano: 1 wiersz/y", "Znaleziono: 1 wiersz/y", "Znaleziono: 0 wiersz/y" }, app.Shown);
+
+			// With the library gone the failure and the count are reported.
+			string library = Path.Combine(App.Dir, "SCHN_LIBRARY.sdf");
+			File.Delete(library);
+			app.Shown.Clear();
+			app.Click("KryptonButton17Click");
+			Assert.Equal(2, app.Shown.Count);
+			Assert.Equal("Znaleziono: 0 wiersz/y", app.Shown[1]);
 		});
 	}
 }
