@@ -31,6 +31,7 @@ namespace Zallanex
             Graphics g = CreateGraphics();
             SizeF size = g.MeasureString(s, Font);
             float dpiFactor = g.DpiX / 96f;
+            g.Dispose();
             // The deltas are added to Width and Height because ClientRectangle leaves out the
             // border. For example, text measuring 300x40 at 96 DPI in the 377x219 client area
             // gives a width delta of 320-377 = -57 and a height delta of 40+70-219 = -109.
@@ -50,7 +51,7 @@ namespace Zallanex
 
         void AboutPaint(object sender, PaintEventArgs e)
         {
-            Graphics g = CreateGraphics();
+            Graphics g = e.Graphics;
             // Drawn at (10,10), which splits the 20-pixel width margin evenly on both sides.
             g.DrawString(s, Font, Brushes.Black, 10, 10);
         }

@@ -152,8 +152,15 @@ namespace Zallanex
             SqlCeCommand myCommand = new SqlCeCommand(sql, myConnection);
             myCommand.Parameters.AddWithValue("@refnb", refnb ?? string.Empty);
             
-            myCommand.ExecuteNonQuery();
-            myConnection.Close();
+            try
+            {
+                myCommand.ExecuteNonQuery();
+            }
+            finally
+            {
+                myCommand.Dispose();
+                myConnection.Close();
+            }
         }
 
         /// <summary>

@@ -63,9 +63,11 @@ namespace Zallanex
             //формат чисел по умолчанию
             CultureInfo cultureInfo = Thread.CurrentThread.CurrentCulture;
             // Switches to en-US while writing cells so that numbers and formulas reach Excel with
-            // a dot as the decimal separator. The previous culture is put back at the end, but
-            // only if nothing throws before then.
+            // a dot as the decimal separator. The previous culture is put back at the end, also
+            // when a call throws.
             Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            try
+            {
 
             oBooks = GetProperty(oApp, "Workbooks");
             oBook = InvokeMethod(oBooks, "Add", null);
@@ -85,7 +87,7 @@ namespace Zallanex
             Align(oSheet, ExA(7, 3), (-4131));
             Cell(oSheet, 8, 2, GUI.Parse("Opracował"));
             Cell(oSheet, 8, 3, project.project_creator);
-            // Columns A to D are set to text before any value is written, so designations and
+            // Columns A to D are set to text before any part row is written, so designations and
             // reference numbers keep their exact characters. This is followed by the per-column
             // number formats.
             TextFormat(oSheet, "A:D");
@@ -248,7 +250,11 @@ namespace Zallanex
 
             // The workbook is not saved, only shown to the user.
             SetProperty(oApp, "Visible", true);
-            Thread.CurrentThread.CurrentCulture = cultureInfo;
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = cultureInfo;
+            }
         }
 
         /// <summary>
@@ -510,7 +516,8 @@ namespace Zallanex
         /// <summary>
         /// Merges parts that match on reference number, description and price by adding up their
         /// counts. Designation is ignored. Sub-item counts are added by position, which assumes
-        /// merged parts have the same sub-item list, and in the same order.
+        /// merged parts have the same sub-item list, and in the same order. Exists does not match
+        /// parts whose numbers of sub-items differ, so those stay on rows of their own.
         /// </summary>
         private void Compact(SwitchBoard swb)
         {
@@ -573,7 +580,7 @@ namespace Zallanex
         {
             for(int i=0; i< Produkty.Count; i++)
             {
-                if (p.RefNB == Produkty[i].RefNB && p.Description == Produkty[i].Description && p.Price == Produkty[i].Price)
+                if (p.RefNB == Produkty[i].RefNB && p.Description == Produkty[i].Description && p.Price == Produkty[i].Price && p.Products.Count == Produkty[i].Products.Count)
                 {
                     return i;
                 }

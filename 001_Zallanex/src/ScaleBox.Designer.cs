@@ -27,7 +27,7 @@ namespace Zallanex
                     {
                         KryptonMessageBox.Show(GUI.Parse("Proszę uzupełnić puste pola"));
                         DialogResult = DialogResult.None;
-                        break;
+                        return;
                     }
                 }
             }

@@ -106,6 +106,8 @@ namespace Zallanex
 			DataRow drow=opcjerozdzielnic.Tables[0].Rows[0];
 			drow["LiczbaRozdzielnic"]=liczbarozdzielnic;
             dAdapter.Update(opcjerozdzielnic);
+            dAdapter.UpdateCommand.Dispose();
+            dAdapter.Dispose();
 			
         }
         
@@ -119,6 +121,8 @@ namespace Zallanex
 			DataRow drow=opcjerozdzielnic.Tables[0].Rows[0];
 			drow["StawkaRobocizny"]=stawkarobocizny;
             dAdapter.Update(opcjerozdzielnic);
+            dAdapter.UpdateCommand.Dispose();
+            dAdapter.Dispose();
 			
         }
 		
@@ -132,6 +136,8 @@ namespace Zallanex
 			DataRow drow=opcjerozdzielnic.Tables[0].Rows[0];
 			drow["StawkaMaterialow"]=stawkamaterialow;
             dAdapter.Update(opcjerozdzielnic);
+            dAdapter.UpdateCommand.Dispose();
+            dAdapter.Dispose();
         }
         
 		/// <summary>
@@ -179,6 +185,8 @@ namespace Zallanex
 			DataRow drow=appoptions.Tables[0].Rows[0];
 			drow["Skala_Symboli"]=scale;
             dAdapter.Update(appoptions);
+            dAdapter.UpdateCommand.Dispose();
+            dAdapter.Dispose();
         }
 
 		/// <summary>
@@ -191,6 +199,8 @@ namespace Zallanex
 			DataRow drow=appoptions.Tables[0].Rows[0];
 			drow["Skala_Widoku"]=scale;
             dAdapter.Update(appoptions);
+            dAdapter.UpdateCommand.Dispose();
+            dAdapter.Dispose();
         }
         
 		/// <summary>
@@ -203,6 +213,8 @@ namespace Zallanex
    			DataRow drow=appoptions.Tables[0].Rows[0];
 			drow["Aplikacja"]=mode;
             dAdapter.Update(appoptions);
+            dAdapter.UpdateCommand.Dispose();
+            dAdapter.Dispose();
         }
         
 		/// <summary>
@@ -218,6 +230,8 @@ namespace Zallanex
    			DataRow drow=appoptions.Tables[0].Rows[0];
 			drow["ProjectCreator"]=creator;
             dAdapter.Update(appoptions);
+            dAdapter.UpdateCommand.Dispose();
+            dAdapter.Dispose();
         }
         
 		/// <summary>
@@ -231,6 +245,8 @@ namespace Zallanex
    			DataRow drow=appoptions.Tables[0].Rows[0];
 			drow["Potwierdzenia"]=monit;
             dAdapter.Update(appoptions);
+            dAdapter.UpdateCommand.Dispose();
+            dAdapter.Dispose();
         }
         
 		/// <summary>
@@ -243,6 +259,8 @@ namespace Zallanex
    			DataRow drow=appoptions.Tables[0].Rows[0];
 			drow["Automatyczne"]=auto;
             dAdapter.Update(appoptions);
+            dAdapter.UpdateCommand.Dispose();
+            dAdapter.Dispose();
         }
 
 		/// <summary>
@@ -255,6 +273,8 @@ namespace Zallanex
    			DataRow drow=appoptions.Tables[0].Rows[0];
 			drow["Odwroc"]=odwroc;
             dAdapter.Update(appoptions);
+            dAdapter.UpdateCommand.Dispose();
+            dAdapter.Dispose();
         }
         
 		/// <summary>
@@ -269,6 +289,8 @@ namespace Zallanex
    			DataRow drow=appoptions.Tables[0].Rows[0];
 			drow["LanguageId"]=language;
             dAdapter.Update(appoptions);
+            dAdapter.UpdateCommand.Dispose();
+            dAdapter.Dispose();
         }
         
 		/// <summary>
@@ -282,6 +304,8 @@ namespace Zallanex
    			DataRow drow=appoptions.Tables[0].Rows[0];
 			drow["WygladOkna"]=visual;
             dAdapter.Update(appoptions);
+            dAdapter.UpdateCommand.Dispose();
+            dAdapter.Dispose();
         }
         
 		/// <summary>
@@ -300,6 +324,8 @@ namespace Zallanex
 			drow["PriceListComment"]=comment;
 			drow["PriceListDate"]=date;
             dAdapter.Update(appoptions);
+            dAdapter.UpdateCommand.Dispose();
+            dAdapter.Dispose();
         }
 	}
 }
