@@ -1,5 +1,5 @@
 // Stand-in for NDde's DDE client and, behind it, for the CAD program (AutoCAD / AutoCAD LT) that
-// Zallanex drives over DDE (001_Zallanex/src/Automation.cs). There is no CAD program here: this
+// Zallanex drives over DDE (Zallanex/src/Automation.cs). There is no CAD program here: this
 // client carries out the command lines itself, on a drawing kept in a plain text file.
 //
 // Drawing file: env var CAD_DRAWING if set, else drawing.txt beside the exe (AppDomain base

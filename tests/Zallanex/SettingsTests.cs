@@ -120,7 +120,7 @@ namespace Zallanex.Tests
 		[Fact]
 		public void EveryGuiParseLiteralOfTheSources_IsAJezykiRowWithEveryTranslation() => App.Run(app =>
 		{
-			string src = Path.Combine(App.Dir, "..", "..", "..", "..", "001_Zallanex", "src");
+			string src = Path.Combine(App.Dir, "..", "..", "..", "..", "Zallanex", "src");
 			var literals = Directory.GetFiles(src, "*.cs").SelectMany(f => ParsedLiterals(File.ReadAllText(f))).Distinct().ToList();
 			Assert.True(literals.Count > 100, "sources not found in " + src);
 			DataTable jezyki = app.Get<SettingsFactory>("SF").languages.Tables[0];

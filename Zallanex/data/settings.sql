@@ -72,7 +72,7 @@ INSERT INTO About VALUES ('Dział wsparcia technicznego', '+48 00 000 00 00', 's
 
 -- Interface texts. GUI.Parse(text) selects the row whose Polski equals text and returns the
 -- column numbered Opcje.LanguageId (1 Polski, 2 English; a further language is one more column).
--- Every string literal passed to GUI.Parse(...) in 001_Zallanex/src must be a row, character for
+-- Every string literal passed to GUI.Parse(...) in Zallanex/src must be a row, character for
 -- character (trailing spaces too; CR, LF and TAB written as char(13), char(10), char(9)), or the
 -- program shows "Nie ma zamiennika". ID is filled in by the trigger below, so a new text is one
 -- more INSERT line at the end of the block. /tmp/gui_parse_literals.py --missing settings.sql
