@@ -16,7 +16,7 @@ namespace Zallanex
 
 	public partial class MainForm : KryptonForm
 	{
-		private System.Windows.Forms.Form okno = new Form1();
+		private System.Windows.Forms.Form okno = new SplashScreen();
         private void KryptonComboBox9SelectedIndexChanged(object sender, EventArgs e)
         {
             // Work mode 1 shows the buttons and toolbar items below. Any other mode hides them and

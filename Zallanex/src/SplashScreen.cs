@@ -8,14 +8,14 @@ using System.Drawing;
 
 namespace Zallanex
 {
-	public class Form1 : Form
+	public class SplashScreen : Form
 	{
 		/// <summary>
 		/// Designer variable used to keep track of non-visual components.
 		/// </summary>
 		private IContainer components = null;		
 		
-		public Form1()
+		public SplashScreen()
 		{
 			InitializeComponent();
 		}
@@ -42,10 +42,10 @@ namespace Zallanex
 		/// </summary>
 		private void InitializeComponent()
 		{
-			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Form1));
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SplashScreen));
 			this.SuspendLayout();
 			// 
-			// Form1
+			// SplashScreen
 			// 
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
 			this.AutoSize = true;
@@ -54,12 +54,12 @@ namespace Zallanex
 			this.ClientSize = new System.Drawing.Size(400, 144);
 			this.ControlBox = false;
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
-			this.Name = "Form1";
+			this.Name = "SplashScreen";
 			this.ShowIcon = false;
 			this.ShowInTaskbar = false;
 			this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Hide;
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-			this.Text = "Form1";
+			this.Text = "SplashScreen";
 			this.ResumeLayout(false);
 
 		}
