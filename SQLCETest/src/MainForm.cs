@@ -217,7 +217,7 @@ namespace SQLCETest
             }
 		}
 
-		public void InsertforomfileMulti()
+		public void InsertFromFileMulti()
    		{
    
    			string line=null;
@@ -248,7 +248,7 @@ namespace SQLCETest
    		}
 
 		
-		public void Insertforomfile(){
+		public void InsertFromFile(){
    			
    			
    			string line=null;
@@ -343,9 +343,9 @@ namespace SQLCETest
 		{
 			// Compact
 			
-			SqlCeEngine what = new SqlCeEngine(connectionstring);
+			SqlCeEngine engine = new SqlCeEngine(connectionstring);
 			// With no target the database is compacted in place (its own file as the target already exists).
-			what.Compact(null);
+			engine.Compact(null);
 			
 			MessageBox.Show("Compact done");
 		}

@@ -54,7 +54,7 @@ BEGIN
     UPDATE MultiRef SET ID = (SELECT IFNULL(MAX(ID), 0) + 1 FROM MultiRef) WHERE rowid = NEW.rowid;
 END;
 
--- ID, then the 31 columns in the order of the editor's import (Insertforomfile), then net_price,
+-- ID, then the 31 columns in the order of the editor's import (InsertFromFile), then net_price,
 -- then Date1.
 CREATE TABLE Prod (
     ID            int PRIMARY KEY,
