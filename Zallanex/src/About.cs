@@ -35,7 +35,7 @@ namespace Zallanex
             // The deltas are added to Width and Height because ClientRectangle leaves out the
             // border. For example, text measuring 300x40 at 96 DPI in the 377x219 client area
             // gives a width delta of 320-377 = -57 and a height delta of 40+70-219 = -109.
-            int deltaWidth = (int)size.Width + (int)(20) - ClientRectangle.Size.Width;
+            int deltaWidth = (int)size.Width + 20 - ClientRectangle.Size.Width;
             Width += deltaWidth;
             // Only the vertical margin scales with DPI. At 144 DPI dpiFactor is 1.5, so the margin
             // is 105 pixels, while the width margin stays at 20.

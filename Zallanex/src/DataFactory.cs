@@ -73,47 +73,47 @@ namespace Zallanex
             dAdapter.Dispose();
         }
 
-        public void GetSubCategory_list(string s)
+        public void GetSubCategory_list(string category)
         {
             SqlCeDataAdapter adapter = new SqlCeDataAdapter("SELECT DISTINCT Category, CategoryID, SubcategoryID, Subcategory FROM Prod WHERE CategoryID=@category", con);
             // A null argument becomes DBNull, and CategoryID = NULL matches nothing, so the set
             // comes back empty.
-            adapter.SelectCommand.Parameters.AddWithValue("@category", (object)s ?? DBNull.Value);
+            adapter.SelectCommand.Parameters.AddWithValue("@category", (object)category ?? DBNull.Value);
             subcategory_listSet = new DataSet();
             adapter.Fill(subcategory_listSet);
             adapter.Dispose();
         }
 
-        public void GetProduct_list(string s, string ss)
+        public void GetProduct_list(string category, string subcategory)
         {
             dAdapter = new SqlCeDataAdapter("SELECT DISTINCT Product, ProductID FROM Prod WHERE CategoryID=@category" +
                                             " AND SubcategoryID=@subcategory ORDER BY ProductID", con);
-            dAdapter.SelectCommand.Parameters.AddWithValue("@category", (object)s ?? DBNull.Value);
-            dAdapter.SelectCommand.Parameters.AddWithValue("@subcategory", (object)ss ?? DBNull.Value);
+            dAdapter.SelectCommand.Parameters.AddWithValue("@category", (object)category ?? DBNull.Value);
+            dAdapter.SelectCommand.Parameters.AddWithValue("@subcategory", (object)subcategory ?? DBNull.Value);
             prod_product_listSet = new DataSet();
             dAdapter.Fill(prod_product_listSet);
             dAdapter.Dispose();
             
         }
         
-        public void GetProds_list(string s, string sss, string ss)
+        public void GetProds_list(string category, string subcategory, string product)
         {
             dAdapter = new SqlCeDataAdapter("SELECT * FROM Prod WHERE CategoryID=@category AND SubCategoryID=@subcategory AND ProductID=@product", con);
-            dAdapter.SelectCommand.Parameters.AddWithValue("@category", (object)s ?? DBNull.Value);
-            dAdapter.SelectCommand.Parameters.AddWithValue("@subcategory", (object)sss ?? DBNull.Value);
-            dAdapter.SelectCommand.Parameters.AddWithValue("@product", (object)ss ?? DBNull.Value);
+            dAdapter.SelectCommand.Parameters.AddWithValue("@category", (object)category ?? DBNull.Value);
+            dAdapter.SelectCommand.Parameters.AddWithValue("@subcategory", (object)subcategory ?? DBNull.Value);
+            dAdapter.SelectCommand.Parameters.AddWithValue("@product", (object)product ?? DBNull.Value);
             prods_listSet = new DataSet();
             dAdapter.Fill(prods_listSet);
             dAdapter.Dispose();
         }
 
-        public void GetMultiRef_list(string reflist)
+        public void GetMultiRef_list(string refnb)
         {
             string sql_string = "SELECT RefNb, Name, Price FROM MultiRef WHERE RefNb = @refnb";            
             dAdapter = new SqlCeDataAdapter(sql_string, con);
             // Null is sent as an empty string rather than DBNull, so it matches rows whose RefNb
             // is empty.
-            dAdapter.SelectCommand.Parameters.AddWithValue("@refnb", reflist ?? string.Empty);
+            dAdapter.SelectCommand.Parameters.AddWithValue("@refnb", refnb ?? string.Empty);
             multi_listSet = new DataSet();
             dAdapter.Fill(multi_listSet);
             dAdapter.Dispose();

@@ -484,8 +484,7 @@ namespace Zallanex
         {
             Object oCell;
 
-            int k = Col + 64;
-            char a = ((char)k);
+            char a = (char)(Col + 64);
             oCell = GetProperty(oSheet, "Range", a + Row.ToString(), System.Type.Missing);
             SetProperty(oCell, "Value", Value);
         }

@@ -45,7 +45,7 @@ namespace Zallanex {
                     }
                     else
                     {
-                        symbolType = symbolType = BlockBuffer.designation.Substring(0, p);
+                        symbolType = BlockBuffer.designation.Substring(0, p);
                         rating = BlockBuffer.designation.Substring(p);
                     }
                 }
@@ -121,8 +121,8 @@ namespace Zallanex {
 		
 		void KryptonDataGridView1KeyDown(object sender, KeyEventArgs e) {
 			if(e.Control) {
-				// A key code of 67 is Keys.C, so this handles Ctrl+C (under Mono KeyValue carries the modifiers).
-				if((int)e.KeyCode == 67) {
+				// Ctrl+C; KeyCode, as under Mono KeyValue carries the modifiers.
+				if(e.KeyCode == Keys.C) {
 					KryptonMessageBox.Show("COPY TO CLIPBOARD");
 					ContextMenuItem26Click(null,null);
 				}

@@ -78,9 +78,9 @@ namespace Zallanex
             // factor is 1.5, so 133 becomes 199.5, which Math.Round rounds to 200.
             float factor = g.DpiX / 96;
             kryptonSplitContainer1.SplitterDistance = (int)Math.Round(133 * factor);
-            kryptonSplitContainer2.SplitterDistance = (int)Math.Round(569 * factor); ;
-            kryptonSplitContainer3.SplitterDistance = (int)Math.Round(168 * factor); ;
-            kryptonSplitContainer4.SplitterDistance = (int)Math.Round(252 * factor); ;
+            kryptonSplitContainer2.SplitterDistance = (int)Math.Round(569 * factor);
+            kryptonSplitContainer3.SplitterDistance = (int)Math.Round(168 * factor);
+            kryptonSplitContainer4.SplitterDistance = (int)Math.Round(252 * factor);
             kryptonSplitContainer5.SplitterDistance = (int)Math.Round(433 * factor);
             g.Dispose();
 
@@ -340,8 +340,8 @@ namespace Zallanex
                 // The first visible row is remembered, as its product index, so the scroll position
                 // can be put back after RefreshList rebuilds the view with every kit closed.
                 int topitem = GetRealIndex(listView1.TopItem.Index);
-                Edit Porada = new Edit(projekt.SwitchBoards[kryptonListBox2.SelectedIndex].Products[indeks]);
-                if (Porada.ShowDialog() == DialogResult.OK)
+                Edit Edycja = new Edit(projekt.SwitchBoards[kryptonListBox2.SelectedIndex].Products[indeks]);
+                if (Edycja.ShowDialog() == DialogResult.OK)
                 {
                     RefreshList();
                     listView1.TopItem = listView1.Items[topitem];
@@ -353,7 +353,7 @@ namespace Zallanex
                         listView1.TopItem = listView1.Items[topitem];
                     }
                 }               
-                Porada.Dispose();
+                Edycja.Dispose();
             }
         }
 
@@ -464,7 +464,7 @@ namespace Zallanex
 				// A right click first selects the board under the cursor, so the context menu acts
 				// on that board. A click on empty space shows no menu.
 				int itemindex = kryptonListBox2.IndexFromPoint(e.Location);
-				if (itemindex != (int)System.Windows.Forms.ListBox.NoMatches)
+				if (itemindex != System.Windows.Forms.ListBox.NoMatches)
 				{
 					kryptonListBox2.SelectedIndex = itemindex;
                     // DoEvents lets the selection change be processed before the menu opens.
@@ -707,10 +707,10 @@ namespace Zallanex
         {
             if (e.Control)
             {
-                // Key values are Keys codes: 67 C, 88 X, 86 V, 46 Delete, 69 E, 68 D, 75 K. With
-                // Ctrl, C copies (Shift+C copies as text), X cuts, V pastes and E edits; Delete, D
-                // and K run their own handlers.
-                if ((int)e.KeyCode == 67)
+                // With Ctrl (KeyCode, as under Mono KeyValue carries the modifiers), C copies
+                // (Shift+C copies as text), X cuts, V pastes and E edits; Delete, D and K run their
+                // own handlers.
+                if (e.KeyCode == Keys.C)
                 {
                     if (e.Shift)
                     {
@@ -721,36 +721,36 @@ namespace Zallanex
                     return;
                 }
 
-                if ((int)e.KeyCode == 88)
+                if (e.KeyCode == Keys.X)
                 {
                     ContextMenuItem16Click(null, null);
                     return;
                 }
 
-                if ((int)e.KeyCode == 86)
+                if (e.KeyCode == Keys.V)
                 {
                     ContextMenuItem18Click(null, null);
                     return;
                 }
 
-                if ((int)e.KeyCode == 46)
+                if (e.KeyCode == Keys.Delete)
                 {
                     ContextMenuItem6Click(null, null);
                     return;
                 }
 
-                if ((int)e.KeyCode == 69)
+                if (e.KeyCode == Keys.E)
                 {
                     KryptonButton12Click(null, null);
                     return;
                 }
 
-                if ((int)e.KeyCode == 68)
+                if (e.KeyCode == Keys.D)
                 {
                     KryptonButton13Click(null, null);
                     return;
                 }
-                if ((int)e.KeyCode == 75)
+                if (e.KeyCode == Keys.K)
                 {
                     ContextMenuItem22Click(null, null);
                     return;
@@ -758,7 +758,7 @@ namespace Zallanex
             }
             // Plain Delete runs a different handler from Ctrl+Delete. The return above keeps
             // Ctrl+Delete from running both.
-            if (e.KeyValue == 46)
+            if (e.KeyValue == (int)Keys.Delete)
             {
                 ContextMenuItem1Click(null, null);
                 return;

@@ -30,7 +30,7 @@ namespace Zallanex
 			// The remembered product index is applied only to a non-empty list, and it must still
 			// be below the item count.
 			if(kryptonListBox1.Items.Count > 0)
-				kryptonListBox1.SelectedIndex = kat[catCombo.SelectedIndex].podkategorie[System.Convert.ToInt32(subcatCombo.SelectedIndex)].ZazProdukt;
+				kryptonListBox1.SelectedIndex = kat[catCombo.SelectedIndex].podkategorie[subcatCombo.SelectedIndex].ZazProdukt;
 
 			EnableSel(true);
 			// Called by hand because the events that would have loaded the product were detached
@@ -353,7 +353,7 @@ namespace Zallanex
 				kat[kategoria] = new Kategorie();
 				// This replaces the shared subcategory buffer in DF, so after the loop it holds
 				// the subcategories of the last category.
-				DF.GetSubCategory_list(DF.category_listSet.Tables[0].Rows[Convert.ToInt32(kategoria)]["CategoryID"].ToString());
+				DF.GetSubCategory_list(DF.category_listSet.Tables[0].Rows[kategoria]["CategoryID"].ToString());
 				// One slot per subcategory row, so podkategorie indexes line up with subcatCombo
 				// indexes.
 				kat[kategoria].podkategorie = new PodKategorie[DF.subcategory_listSet.Tables[0].Rows.Count]; // Ustawienie wymiaru dla Podkategorii
@@ -361,7 +361,7 @@ namespace Zallanex
 				for(int podkategoria = 0; podkategoria < DF.subcategory_listSet.Tables[0].Rows.Count; podkategoria = checked(podkategoria + 1))
 				{
 					// Pobranie Produktow lewą częscią Podkat, Kat
-					DF.GetProduct_list(Convert.ToString(DF.category_listSet.Tables[0].Rows[Convert.ToInt32(kategoria)]["CategoryID"]),Convert.ToString(DF.subcategory_listSet.Tables[0].Rows[Convert.ToInt32(podkategoria)]["SubcategoryID"]));
+					DF.GetProduct_list(Convert.ToString(DF.category_listSet.Tables[0].Rows[kategoria]["CategoryID"]),Convert.ToString(DF.subcategory_listSet.Tables[0].Rows[podkategoria]["SubcategoryID"]));
 					kat[kategoria].podkategorie[podkategoria] = new PodKategorie();
 				} // END FOR Podkategorie
 			} // END FOR Kategorie
@@ -438,7 +438,7 @@ namespace Zallanex
 		}
 		
 		// Odchaczenie typow podgladu
-		void UncheckButtons1()
+		void UncheckPreviewButtons()
 		{
 			widokButton.Checked = ButtonCheckState.Unchecked;
 			symbolButton.Checked = ButtonCheckState.Unchecked;
@@ -450,19 +450,19 @@ namespace Zallanex
 		{
 			// Unchecking all three first keeps the preview types exclusive before the preview is
 			// redrawn.
-			UncheckButtons1();
+			UncheckPreviewButtons();
 			widokButton.Checked = ButtonCheckState.Checked;
 			Podglad();
 		}
 		private void SymbolButtonClick(object sender, System.EventArgs e)
 		{
-			UncheckButtons1();
+			UncheckPreviewButtons();
 			symbolButton.Checked = ButtonCheckState.Checked;
 			Podglad();
 		}
 		private void WtorneButtonClick(object sender, System.EventArgs e)
 		{
-			UncheckButtons1();
+			UncheckPreviewButtons();
 			wtorneButton.Checked = ButtonCheckState.Checked;
 			Podglad();
 		}

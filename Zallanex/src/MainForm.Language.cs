@@ -234,7 +234,7 @@ namespace Zallanex
 							// A reference with no matching row is reported and skipped, and the
 							// remaining references are still added.
 							ComponentFactory.Krypton.Toolkit.KryptonMessageBox.Show(GUI.Parse("Brak wiersza/y danych"));
-							ComponentFactory.Krypton.Toolkit.KryptonMessageBox.Show(multi[i].ToString());
+							ComponentFactory.Krypton.Toolkit.KryptonMessageBox.Show(multi[i]);
 						}
 					}
 				} else if (foundRows.Length > 0) {

@@ -623,15 +623,15 @@ namespace Zallanex
 
 		void ButtonSpecHeaderGroup1Click(object sender, EventArgs e)
 		{
-			InputBox newSwitchboard=new InputBox(GUI.Parse("Nowa rozdzielnica"),GUI.Parse("Rozdzielnica")+"  ", 0);
-			if(newSwitchboard.ShowDialog()==DialogResult.OK)
+			InputBox ib=new InputBox(GUI.Parse("Nowa rozdzielnica"),GUI.Parse("Rozdzielnica")+"  ", 0);
+			if(ib.ShowDialog()==DialogResult.OK)
 			{
 				// An empty name creates nothing.
-				if(newSwitchboard.inputTextBox1.Text!="")
+				if(ib.inputTextBox1.Text!="")
 				{
-					SwitchBoard switchboard=new SwitchBoard(newSwitchboard.inputTextBox1.Text, 1);
+					SwitchBoard switchboard=new SwitchBoard(ib.inputTextBox1.Text, 1);
 					projekt.SwitchBoards.Add(switchboard);
-					KryptonListItem item=new KryptonListItem(newSwitchboard.inputTextBox1.Text,"<1>");
+					KryptonListItem item=new KryptonListItem(ib.inputTextBox1.Text,"<1>");
 					kryptonListBox2.Items.Add(item);
 					// The new item must be selected before UstawKoszty, which writes to the
 					// switchboard at SelectedIndex.
@@ -640,7 +640,7 @@ namespace Zallanex
                     TitlesRefresh();
 				}
 			}
-			newSwitchboard.Dispose();
+			ib.Dispose();
 		}
         /// <summary>
         /// Copies the default extra and labour percentages into the selected switchboard.

@@ -109,26 +109,26 @@ namespace Zallanex
 
 
 
-        void FindAndPaste(string[] lines)
+        void FindAndPaste(string[] words)
         {
             string[] temp;
-            string[] parameters = null;
-            int listIndex = projekt.SwitchBoards[kryptonListBox2.SelectedIndex].CheckAndAdd(lines[10], lines[0]);
+            string[] accessories = null;
+            int listIndex = projekt.SwitchBoards[kryptonListBox2.SelectedIndex].CheckAndAdd(words[10], words[0]);
             if (listIndex == -1)
             {
-                if (lines[10].Contains("@"))
+                if (words[10].Contains("@"))
                 {
                     // Field 10 is a comma list of references, optionally followed by '@' and a
                     // comma list of accessory references. For example "R1,R2@A1" gives temp = {R1,
-                    // R2} and parameters = {A1}. Only the text between the first and second '@' is
+                    // R2} and accessories = {A1}. Only the text between the first and second '@' is
                     // read as accessories.
-                    temp = lines[10].Split('@');
-                    parameters = temp[1].Split(',');
+                    temp = words[10].Split('@');
+                    accessories = temp[1].Split(',');
                     temp = temp[0].Split(',');
                 }
                 else
                 {
-                    temp = lines[10].Split(',');
+                    temp = words[10].Split(',');
                 }
 
                 DF.GetFind_list(string.Join(",", temp));
@@ -139,14 +139,14 @@ namespace Zallanex
                 // CheckAccessories runs only when the main lookup found rows. If any accessory is
                 // missing, the block falls through to the unknown branch, and the accessory rows
                 // added before the miss stay in the grid until the next clear.
-                if (DF.find_listSet.Tables[0].Rows.Count > 0 && CheckAccessories(parameters))
+                if (DF.find_listSet.Tables[0].Rows.Count > 0 && CheckAccessories(accessories))
                 {
                     if (temp.GetUpperBound(0) > 0)
                     {
                         int wstawione = 0;
                         for (int i = 0; i <= temp.GetUpperBound(0); i++)
                         {
-                            DF.GetMultiRef_list(temp[i].ToString());
+                            DF.GetMultiRef_list(temp[i]);
                             try
                             {
                                 // Main references found are inserted after those before them,
@@ -163,7 +163,7 @@ namespace Zallanex
                             catch (IndexOutOfRangeException)
                             {
                                 KryptonMessageBox.Show(Zallanex.GUI.Parse("Brak wiersza/y danych"));
-                                KryptonMessageBox.Show(temp[i].ToString());
+                                KryptonMessageBox.Show(temp[i]);
                             }
                         }
                     }
@@ -178,16 +178,16 @@ namespace Zallanex
                     // Pending window messages are processed before the grid is read back. The form
                     // is disabled during the read, so user input is not taken here.
                     Application.DoEvents();
-                    WstawDoListy2(lines[0]);
+                    WstawDoListy2(words[0]);
                 }
                 else
                 {
                     // An unmatched block is still added, as a custom product with price 0 and
                     // count 1, and counted so the caller can report how many were unknown.
                     BlockBuffer.emptyblocks++;
-                    projekt.SwitchBoards[kryptonListBox2.SelectedIndex].AddProduct(lines[10],
-                                                                                    lines[0],
-                                                                                    lines[8],
+                    projekt.SwitchBoards[kryptonListBox2.SelectedIndex].AddProduct(words[10],
+                                                                                    words[0],
+                                                                                    words[8],
                                                                                     0,
                                                                                     1,
                                                                                     Product.type.custom
@@ -200,12 +200,10 @@ namespace Zallanex
         {
             if (list != null)
             {
-                string tempStr;
                 int idx;
                 foreach (string item in list)
                 {
-                    tempStr = item;
-                    DF.GetFindAccessory_list(tempStr);
+                    DF.GetFindAccessory_list(item);
                     if (DF.findacc_listSet.Tables[0].Rows.Count > 0)
                     {
                         idx = kryptonDataGridView3.Rows.Add(DF.findacc_listSet.Tables[0].Rows[0]["RefNb"],
@@ -296,8 +294,7 @@ namespace Zallanex
 
             // Requires find_listSet to hold at least one row, filled by an earlier GetFind_list
             // call.
-            string tempRefNb = DF.find_listSet.Tables[0].Rows[0]["RefNb"].ToString();
-            string[] referencje = tempRefNb.Split(',');
+            string[] referencje = DF.find_listSet.Tables[0].Rows[0]["RefNb"].ToString().Split(',');
 
             if (referencje.GetUpperBound(0) > 0)
             {
@@ -306,7 +303,7 @@ namespace Zallanex
 
                 for (int i = 0; i <= referencje.GetUpperBound(0); i++)
                 {
-                    DF.GetMultiRef_list(referencje[i].ToString());
+                    DF.GetMultiRef_list(referencje[i]);
                     try
                     {
                         Product sum = new Product();
@@ -638,7 +635,7 @@ namespace Zallanex
         {
             List<element> s = new List<element>();
 
-            string[] rows, temp, temp2, cells;
+            string[] comment, currency, date, cells;
             StreamReader r = null;
 
             openFileDialog1.FileName = "";
@@ -656,22 +653,22 @@ namespace Zallanex
                     // @COMMENT, @CURRENCY and @DATE in that order, each with exactly two fields.
                     // An empty or short file makes ReadLine return null and ends in the general
                     // catch below.
-                    rows = r.ReadLine().Split(new string[] { "\t" }, StringSplitOptions.None);
-                    if (rows.GetUpperBound(0) != 1 || rows[0] != "@COMMENT")
+                    comment = r.ReadLine().Split(new string[] { "\t" }, StringSplitOptions.None);
+                    if (comment.GetUpperBound(0) != 1 || comment[0] != "@COMMENT")
                     {
                         r.Close();
                         throw new ApplicationException("Niepoprawny format pliku cennika!!!");
                     }
 
-                    temp = r.ReadLine().Split(new string[] { "\t" }, StringSplitOptions.None);
-                    if (temp.GetUpperBound(0) != 1 || temp[0] != "@CURRENCY")
+                    currency = r.ReadLine().Split(new string[] { "\t" }, StringSplitOptions.None);
+                    if (currency.GetUpperBound(0) != 1 || currency[0] != "@CURRENCY")
                     {
                         r.Close();
                         throw new ApplicationException("Niepoprawny format pliku cennika!!!");
                     }
 
-                    temp2 = r.ReadLine().Split(new string[] { "\t" }, StringSplitOptions.None);
-                    if (temp2.GetUpperBound(0) != 1 || temp2[0] != "@DATE")
+                    date = r.ReadLine().Split(new string[] { "\t" }, StringSplitOptions.None);
+                    if (date.GetUpperBound(0) != 1 || date[0] != "@DATE")
                     {
                         r.Close();
                         throw new ApplicationException("Niepoprawny format pliku cennika!!!");
@@ -721,13 +718,13 @@ namespace Zallanex
                 // The whole file is parsed before Update is created, so any bad line aborts the
                 // import before anything reaches it.
                 Update u = new Update(s, DF);
-                kryptonLabel33.Values.ExtraText = temp[1];
-                kryptonLabel34.Values.ExtraText = temp2[1];
-                kryptonLabel35.Values.ExtraText = rows[1];
+                kryptonLabel33.Values.ExtraText = currency[1];
+                kryptonLabel34.Values.ExtraText = date[1];
+                kryptonLabel35.Values.ExtraText = comment[1];
 
                 // The header values are shown and stored before the update dialog opens, whatever
                 // the dialog's result.
-                SF.SetBaseActualization(temp[1], temp2[1], rows[1]);
+                SF.SetBaseActualization(currency[1], date[1], comment[1]);
                 u.ShowDialog();
                 u.Dispose();
             }

@@ -203,7 +203,7 @@ namespace Zallanex
         {
             if (x.Price != 0 && y.Price != 0)
             {
-                return ((Enum)x.Custom).CompareTo(y.Custom);
+                return x.Custom.CompareTo(y.Custom);
             }
             else
                 return (x.Count * x.Price).CompareTo(y.Count * y.Price);

@@ -278,7 +278,7 @@ namespace Zallanex
                 int tmpindex = 0;
                 foreach (Product p in Products)
                 {
-                    if (p.RefNB == tmp[0] && p.Designation == designation && p.Custom == 0 && p.Products.Count==tmp.Length)
+                    if (p.RefNB == tmp[0] && p.Designation == designation && p.Custom == Product.type.baza && p.Products.Count==tmp.Length)
                     {
                         write = true;
                         for (int counter = 0; counter < p.Products.Count; counter++)
